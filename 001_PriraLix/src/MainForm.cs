@@ -579,6 +579,8 @@ namespace PriraLix
             bgForm.Size = new Size(this.menuStrip.Size.Width-6, tmp);
 
             int tmpPos = DrareDor.Utilities.ShowApp();
+            // Under Mono, Application.Exit() closes this form but does not stop this handler.
+            if (this.IsDisposed) return;
 
             // Show logon window
             LogonForm logonForm = new LogonForm();

@@ -1,0 +1,11 @@
+namespace PriraLix
+{
+    partial class AccessoriesForm
+    {
+
+        private void InitializeComponent()
+        {
+            this.Name = "AccessoriesForm";
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace PriraLix
+{
+    partial class DriverForm
+    {
+
+        private void InitializeComponent()
+        {
+            this.Name = "DriverForm";
+        }
+    }
+}

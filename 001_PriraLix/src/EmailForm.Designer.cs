@@ -1,0 +1,11 @@
+namespace PriraLix
+{
+    partial class EmailForm
+    {
+
+        private void InitializeComponent()
+        {
+            this.Name = "EmailForm";
+        }
+    }
+}

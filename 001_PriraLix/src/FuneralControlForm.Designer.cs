@@ -1,0 +1,11 @@
+namespace PriraLix
+{
+    partial class FuneralControlForm
+    {
+
+        private void InitializeComponent()
+        {
+            this.Name = "FuneralControlForm";
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace PriraLix
+{
+    partial class FuneralQueryForm
+    {
+
+        private void InitializeComponent()
+        {
+            this.Name = "FuneralQueryForm";
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace PriraLix
+{
+    partial class GCTForm
+    {
+
+        private void InitializeComponent()
+        {
+            this.Name = "GCTForm";
+        }
+    }
+}

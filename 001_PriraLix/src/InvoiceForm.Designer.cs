@@ -1,0 +1,11 @@
+namespace PriraLix
+{
+    partial class InvoiceForm
+    {
+
+        private void InitializeComponent()
+        {
+            this.Name = "InvoiceForm";
+        }
+    }
+}

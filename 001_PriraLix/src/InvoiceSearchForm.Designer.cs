@@ -1,0 +1,11 @@
+namespace PriraLix
+{
+    partial class InvoiceSearchForm
+    {
+
+        private void InitializeComponent()
+        {
+            this.Name = "InvoiceSearchForm";
+        }
+    }
+}

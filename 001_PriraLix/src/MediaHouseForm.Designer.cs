@@ -1,0 +1,11 @@
+namespace PriraLix
+{
+    partial class MediaHouseForm
+    {
+
+        private void InitializeComponent()
+        {
+            this.Name = "MediaHouseForm";
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace PriraLix
+{
+    partial class OutstandingInvoiceForm
+    {
+
+        private void InitializeComponent()
+        {
+            this.Name = "OutstandingInvoiceForm";
+        }
+    }
+}

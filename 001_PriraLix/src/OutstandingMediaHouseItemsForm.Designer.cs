@@ -1,0 +1,11 @@
+namespace PriraLix
+{
+    partial class OutstandingMediaHouseItemsForm
+    {
+
+        private void InitializeComponent()
+        {
+            this.Name = "OutstandingMediaHouseItemsForm";
+        }
+    }
+}

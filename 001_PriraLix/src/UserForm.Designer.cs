@@ -1,0 +1,11 @@
+namespace PriraLix
+{
+    partial class UserForm
+    {
+
+        private void InitializeComponent()
+        {
+            this.Name = "UserForm";
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace PriraLix
+{
+    partial class VehicleForm
+    {
+
+        private void InitializeComponent()
+        {
+            this.Name = "VehicleForm";
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace PriraLix
+{
+    partial class VideoandBandForm
+    {
+
+        private void InitializeComponent()
+        {
+            this.Name = "VideoandBandForm";
+        }
+    }
+}

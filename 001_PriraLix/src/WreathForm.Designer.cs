@@ -1,0 +1,15 @@
+namespace PriraLix
+{
+    partial class WreathForm
+    {
+        private System.Windows.Forms.Button deletebtn;
+        private void InitializeComponent()
+        {
+            this.deletebtn = new System.Windows.Forms.Button();
+            this.deletebtn.Name = "deletebtn";
+            this.deletebtn.Text = "Delete";
+            this.Controls.Add(this.deletebtn);
+            this.Name = "WreathForm";
+        }
+    }
+}

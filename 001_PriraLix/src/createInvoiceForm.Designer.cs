@@ -1,0 +1,11 @@
+namespace PriraLix
+{
+    partial class createInvoiceForm
+    {
+
+        private void InitializeComponent()
+        {
+            this.Name = "createInvoiceForm";
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace PriraLix
+{
+    partial class searchAndEditDeceaseForm
+    {
+
+        private void InitializeComponent()
+        {
+            this.Name = "searchAndEditDeceaseForm";
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace PriraLix
+{
+    partial class selectReportForm
+    {
+
+        private void InitializeComponent()
+        {
+            this.Name = "selectReportForm";
+        }
+    }
+}
