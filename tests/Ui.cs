@@ -28,12 +28,15 @@ static class Ui
         return menus.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>().Concat(new[] { m })).First(i => i.Name == name);
     }
 
-    // Clicks the menu item and returns the child window it opened.
+    // Clicks the menu item and returns the child window it opened. The child of a hidden window
+    // stays hidden, so its Load is raised here as showing it would.
     public static Form Open(Form main, string menuItem)
     {
         Form[] before = main.MdiChildren;
         MenuItem(main, menuItem).PerformClick();
-        return main.MdiChildren.Except(before).Single();
+        Form child = main.MdiChildren.Except(before).Single();
+        Raise(child, "OnLoad");
+        return child;
     }
 
     public static T Get<T>(Control parent, string name) where T : Control
@@ -44,7 +47,22 @@ static class Ui
     // Raises Click as a user would; the form is not visible, so PerformClick would do nothing.
     public static void Click(Control button)
     {
-        button.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
+        Raise(button, "OnClick");
+    }
+
+    private static void Raise(Control control, string method)
+    {
+        control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+    }
+
+    // Selects the list's row whose column holds text; a list needs its window to keep a selection.
+    public static ListViewItem Select(Form form, string list, int column, string text)
+    {
+        ListView view = Get<ListView>(form, list);
+        IntPtr created = view.Handle;
+        ListViewItem item = view.Items.Cast<ListViewItem>().Single(i => i.SubItems[column].Text == text);
+        item.Selected = true;
+        return item;
     }
 
     // Runs act, answering each message box it shows with the next answer (OK once they run out),

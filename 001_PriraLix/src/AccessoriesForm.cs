@@ -3,9 +3,8 @@ using System.Windows.Forms;
 
 namespace PriraLix
 {
-    public partial class AccessoriesForm : Form
+    public partial class AccessoriesForm : ListEditForm
     {
-
         public AccessoriesForm()
         {
             InitializeComponent();

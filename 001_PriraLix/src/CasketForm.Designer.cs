@@ -2,13 +2,9 @@ namespace PriraLix
 {
     partial class CasketForm
     {
-        private System.Windows.Forms.Button deletebtn;
         private void InitializeComponent()
         {
-            this.deletebtn = new System.Windows.Forms.Button();
-            this.deletebtn.Name = "deletebtn";
-            this.deletebtn.Text = "Delete";
-            this.Controls.Add(this.deletebtn);
+            buildForm("casketinfo", "CasketID", "C", new[] { "Name", "Price" }, new[] { "Name", "Price" }, new[] { "Name", "Price" });
             this.Name = "CasketForm";
         }
     }

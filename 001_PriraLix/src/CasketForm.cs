@@ -3,9 +3,8 @@ using System.Windows.Forms;
 
 namespace PriraLix
 {
-    public partial class CasketForm : Form
+    public partial class CasketForm : ListEditForm
     {
-
         public CasketForm()
         {
             InitializeComponent();

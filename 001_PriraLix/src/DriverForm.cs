@@ -3,9 +3,8 @@ using System.Windows.Forms;
 
 namespace PriraLix
 {
-    public partial class DriverForm : Form
+    public partial class DriverForm : ListEditForm
     {
-
         public DriverForm()
         {
             InitializeComponent();

@@ -3,9 +3,8 @@ using System.Windows.Forms;
 
 namespace PriraLix
 {
-    public partial class EmailForm : Form
+    public partial class EmailForm : ListEditForm
     {
-
         public EmailForm()
         {
             InitializeComponent();

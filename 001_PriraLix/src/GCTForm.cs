@@ -3,9 +3,8 @@ using System.Windows.Forms;
 
 namespace PriraLix
 {
-    public partial class GCTForm : Form
+    public partial class GCTForm : ListEditForm
     {
-
         public GCTForm()
         {
             InitializeComponent();

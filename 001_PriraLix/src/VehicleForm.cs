@@ -3,9 +3,8 @@ using System.Windows.Forms;
 
 namespace PriraLix
 {
-    public partial class VehicleForm : Form
+    public partial class VehicleForm : ListEditForm
     {
-
         public VehicleForm()
         {
             InitializeComponent();

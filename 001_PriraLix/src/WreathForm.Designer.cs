@@ -2,13 +2,9 @@ namespace PriraLix
 {
     partial class WreathForm
     {
-        private System.Windows.Forms.Button deletebtn;
         private void InitializeComponent()
         {
-            this.deletebtn = new System.Windows.Forms.Button();
-            this.deletebtn.Name = "deletebtn";
-            this.deletebtn.Text = "Delete";
-            this.Controls.Add(this.deletebtn);
+            buildForm("wreathinfo", "WreathID", "W", new[] { "Name", "Price" }, new[] { "Name", "Price" }, new[] { "Name", "Price" });
             this.Name = "WreathForm";
         }
     }

@@ -3,9 +3,8 @@ using System.Windows.Forms;
 
 namespace PriraLix
 {
-    public partial class WreathForm : Form
+    public partial class WreathForm : ListEditForm
     {
-
         public WreathForm()
         {
             InitializeComponent();
