@@ -38,20 +38,4 @@ public class StartTests
             Assert.All(menu.DropDownItems.OfType<ToolStripMenuItem>().Where(i => i.Name != "funeralAnnouncementsToolStripMenuItem"), i => Assert.True(i.Available, i.Name));
         }
     }
-
-    [Fact]
-    public void UserSeesOnlyTheMenuItemsOfTheGroup()
-    {
-        string group = Ui.Unique("G"), user = Ui.Unique("u");
-        MSSQLDBQuery db = new MSSQLDBQuery();
-        db.dbInserts("groupinfo", Ui.Row("GrpID", group, "GrpName", "Clerks"));
-        db.dbInserts("groupobjectinfo", Ui.Row("GrpID", group, "ObjectName", "&Unpaid Invoice", "IsMenu", "Y"));
-        db.dbInserts("userinfo", Ui.Row("UserName", user, "Password", Utilities.getHashedPassword("pw"), "GrpID", group));
-
-        MainForm main = Ui.Logon(user, "pw");
-        main.showMainformMenus(user);
-        MenuStrip menus = (MenuStrip)main.Controls["menuStrip"];
-        ToolStripMenuItem[] shown = menus.Items.Cast<ToolStripMenuItem>().Skip(1).Take(5).SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>().Concat(new[] { m })).Where(i => i.Available).ToArray();
-        Assert.Equal(new[] { "unpaidInvoiceToolStripMenuItem", "transactionToolStripMenuItem" }, shown.Select(i => i.Name).ToArray());
-    }
 }

@@ -11,10 +11,12 @@ namespace PriraLix
     // the form has only the boxes, Save and Close.
     public class ListEditForm : Form
     {
-        private string table, keyField, idMask;
-        private string[] columns, required;
-        protected ListView list;
-        protected Control[] boxes;
+        private string table, keyField, packageTable;
+        private string[] columns, required, packageColumns;
+        private int top = 12;
+        protected string idMask, filterField, filterValue;
+        protected ListView list, packagelist;
+        protected Control[] boxes, packageboxes;
         protected Button addbtn, savebtn, deletebtn;
         protected DrareDor.MSSQLDBQuery records = new DrareDor.MSSQLDBQuery();
 
@@ -25,21 +27,49 @@ namespace PriraLix
             this.idMask = idMask;
             this.columns = columns;
             this.required = required;
-            int top = 12;
 
             if (keyField != null)
             {
-                list = new ListView { Name = "list", View = View.Details, FullRowSelect = true, HideSelection = false, MultiSelect = false };
-                list.Location = new Point(12, top);
-                list.Size = new Size(120 + 110 * columns.Length, 180);
-                list.Columns.Add("ID", 120);
-                foreach (string label in labels) { list.Columns.Add(label, 110); }
+                list = addList("list", new[] { "ID" }.Concat(labels).ToArray());
                 list.SelectedIndexChanged += new EventHandler(list_SelectedIndexChanged);
-                this.Controls.Add(list);
-                top += 195;
             }
+            boxes = addBoxes(columns, labels, "");
+            savebtn = addButton("savebtn", "Save", 100, new EventHandler(savebtn_Click));
+            if (keyField != null)
+            {
+                addbtn = addButton("addbtn", "Add", 12, new EventHandler(addbtn_Click));
+                deletebtn = addButton("deletebtn", "Delete", 188, new EventHandler(deletebtn_Click));
+            }
+            addButton(null, "Close", 276, null);
+            top += 40;
+        }
 
-            boxes = new Control[columns.Length];
+        // The packages of the selected row, kept in packageTable under the same key field.
+        protected void buildPackages(string packageTable, string[] columns, string[] labels)
+        {
+            this.packageTable = packageTable;
+            packageColumns = columns;
+            packagelist = addList("packagelist", labels);
+            packageboxes = addBoxes(columns, labels, "package");
+            addButton("addpackagebtn", "Add Package", 12, new EventHandler(addpackagebtn_Click)).Width = 110;
+            addButton("removepackagebtn", "Remove Package", 140, new EventHandler(removepackagebtn_Click)).Width = 110;
+            top += 40;
+        }
+
+        private ListView addList(string name, string[] labels)
+        {
+            ListView view = new ListView { Name = name, View = View.Details, FullRowSelect = true, HideSelection = false, MultiSelect = false };
+            view.Location = new Point(12, top);
+            view.Size = new Size(Math.Min(120 * labels.Length, 720), 150);
+            foreach (string label in labels) { view.Columns.Add(label, 118); }
+            this.Controls.Add(view);
+            top += 160;
+            return view;
+        }
+
+        private Control[] addBoxes(string[] columns, string[] labels, string namePrefix)
+        {
+            Control[] added = new Control[columns.Length];
             for (int i = 0; i < columns.Length; i++)
             {
                 Control box = new TextBox();
@@ -49,6 +79,10 @@ namespace PriraLix
                     case "ContactNo":
                         box = new MaskedTextBox { Mask = "(999) 000-0000" };
                         break;
+                    case "MediaType":
+                        box = new ComboBox();
+                        ((ComboBox)box).Items.AddRange(new object[] { "Newspaper", "Radio", "Television" });
+                        break;
                     case "Price":
                     case "GCTAmount":
                         box.KeyPress += new KeyPressEventHandler(DrareDor.Utilities.amountFormatting);
@@ -57,42 +91,41 @@ namespace PriraLix
                         ((TextBox)box).PasswordChar = '*';
                         break;
                 }
-                box.Name = columns[i].ToLower() + "txt";
-                box.Location = new Point(140, top + 28 * i);
+                box.Name = namePrefix + columns[i].ToLower() + (box is ComboBox ? "cbo" : "txt");
+                box.Location = new Point(140, top);
                 box.Size = new Size(200, 20);
-                boxes[i] = box;
-                this.Controls.Add(new Label { Text = labels[i], Location = new Point(12, top + 3 + 28 * i), Size = new Size(125, 20) });
+                added[i] = box;
+                this.Controls.Add(new Label { Text = labels[i], Location = new Point(12, top + 3), Size = new Size(125, 20) });
                 this.Controls.Add(box);
+                top += 28;
             }
-            top += 28 * columns.Length + 10;
-
-            savebtn = new Button { Name = "savebtn", Text = "Save", Location = new Point(100, top) };
-            savebtn.Click += new EventHandler(savebtn_Click);
-            this.Controls.Add(savebtn);
-            if (keyField != null)
-            {
-                addbtn = new Button { Name = "addbtn", Text = "Add", Location = new Point(12, top) };
-                addbtn.Click += new EventHandler(addbtn_Click);
-                deletebtn = new Button { Name = "deletebtn", Text = "Delete", Location = new Point(188, top) };
-                deletebtn.Click += new EventHandler(deletebtn_Click);
-                this.Controls.Add(addbtn);
-                this.Controls.Add(deletebtn);
-            }
-            this.Controls.Add(new Button { Text = "Close", Location = new Point(276, top) });
-            this.ClientSize = new Size(Math.Max(370, keyField == null ? 0 : list.Width + 24), top + 40);
-            this.Load += new EventHandler(ListEditForm_Load);
+            top += 10;
+            return added;
         }
 
-        private void ListEditForm_Load(object sender, EventArgs e)
+        private Button addButton(string name, string text, int left, EventHandler click)
+        {
+            Button button = new Button { Name = name, Text = text, Location = new Point(left, top) };
+            if (click != null) { button.Click += click; }
+            this.Controls.Add(button);
+            this.ClientSize = new Size(Math.Max(Math.Max(370, this.ClientSize.Width), list == null ? 0 : list.Width + 24), top + 40);
+            return button;
+        }
+
+        protected override void OnLoad(EventArgs e)
         {
             DrareDor.Utilities.setFormAccess(this, DrareDor.Utilities.getFormAcess(this.Name, DrareDor.Utilities.USER_FORMS_ACCESS));
             loadRows();
+            base.OnLoad(e);
         }
 
         private void loadRows()
         {
             Hashtable rows = new Hashtable();
-            records.readDBTable(table, ref rows, true);
+            if (filterField == null)
+                records.readDBTable(table, ref rows, true);
+            else
+                records.readDBTable(table, ref rows, filterField, filterValue);
 
             if (keyField == null)
             {
@@ -124,11 +157,44 @@ namespace PriraLix
 
         private void list_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (list.SelectedItems.Count > 0) { showRow((Hashtable)list.SelectedItems[0].Tag); }
+            if (list.SelectedItems.Count == 0) return;
+
+            showRow((Hashtable)list.SelectedItems[0].Tag);
+            rowSelected(list.SelectedItems[0].Text);
         }
 
-        // Flags the first required box left empty, or a phone number or e-mail address that is not valid.
-        private bool checkFields()
+        // Called when a row is chosen, saved (added or changed) or deleted; by default they keep the
+        // row's packages.
+        protected virtual void rowSelected(string id)
+        {
+            if (packageTable == null) return;
+
+            Hashtable rows = new Hashtable();
+            records.readDBTable(packageTable, ref rows, keyField, id);
+            packagelist.Items.Clear();
+            for (int cnt = 0; cnt < rows.Count; cnt++)
+            {
+                Hashtable row = (Hashtable)rows[cnt];
+                ListViewItem item = packagelist.Items.Add(row[packageColumns[0].ToLower()].ToString());
+                for (int i = 1; i < packageColumns.Length; i++)
+                {
+                    string value = row[packageColumns[i].ToLower()].ToString();
+                    item.SubItems.Add(packageColumns[i] == "Price" ? DrareDor.Utilities.getDecimalCommaFormat(value) : value);
+                }
+            }
+        }
+
+        protected virtual void rowSaved(string id)
+        {
+        }
+
+        protected virtual void rowDeleted(string id)
+        {
+            if (packageTable != null) { records.dbDelete(packageTable, keyField, id); }
+        }
+
+        // Flags the first required box left empty, or a phone number, e-mail address or port that is not valid.
+        private bool checkFields(string[] columns, Control[] boxes, string[] required)
         {
             string err = "";
             for (int i = 0; i < columns.Length; i++)
@@ -149,7 +215,7 @@ namespace PriraLix
             return true;
         }
 
-        private Hashtable fieldValues()
+        private Hashtable fieldValues(string[] columns, Control[] boxes)
         {
             Hashtable values = new Hashtable();
             for (int i = 0; i < columns.Length; i++)
@@ -160,25 +226,29 @@ namespace PriraLix
             return values;
         }
 
-        private string selectedID()
+        protected string selectedID()
         {
             if (list.SelectedItems.Count > 0) { return list.SelectedItems[0].Text; }
             MessageBox.Show("Please select an entry from the list first...", "Warning...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return null;
         }
 
-        private void clearBoxes()
+        protected virtual void clearBoxes()
         {
             foreach (Control box in boxes) { DrareDor.Utilities.clearFormFields(box); }
+            if (packagelist != null) { DrareDor.Utilities.clearFormFields(packagelist); }
         }
 
         private void addbtn_Click(object sender, EventArgs e)
         {
-            if (!checkFields()) return;
+            if (!checkFields(columns, boxes, required)) return;
 
-            Hashtable values = fieldValues();
-            values.Add(keyField, records.getNextAvailableID(idMask, false));
+            Hashtable values = fieldValues(columns, boxes);
+            string id = records.getNextAvailableID(idMask, false);
+            values.Add(keyField, id);
+            if (filterField != null) { values.Add(filterField, filterValue); }
             records.dbInserts(table, values);
+            rowSaved(id);
             clearBoxes();
             loadRows();
         }
@@ -187,22 +257,23 @@ namespace PriraLix
         {
             if (keyField == null)
             {
-                if (!checkFields()) return;
+                if (!checkFields(columns, boxes, required)) return;
 
                 Hashtable rows = new Hashtable();
                 records.readDBTable(table, ref rows, true);
                 if (rows.Count == 0)
-                    records.dbInserts(table, fieldValues());
+                    records.dbInserts(table, fieldValues(columns, boxes));
                 else
-                    records.dbUpdates(table, fieldValues());
+                    records.dbUpdates(table, fieldValues(columns, boxes));
                 MessageBox.Show("Saved...", "Information...", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
             string id = selectedID();
-            if (id == null || !checkFields()) return;
+            if (id == null || !checkFields(columns, boxes, required)) return;
 
-            records.dbUpdates(table, fieldValues(), keyField, id);
+            records.dbUpdates(table, fieldValues(columns, boxes), keyField, id);
+            rowSaved(id);
             loadRows();
         }
 
@@ -213,8 +284,33 @@ namespace PriraLix
             if (MessageBox.Show("Are you sure you want to delete " + id + "?", "Warning...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
 
             records.dbDelete(table, keyField, id);
+            rowDeleted(id);
             clearBoxes();
             loadRows();
+        }
+
+        private void addpackagebtn_Click(object sender, EventArgs e)
+        {
+            string id = selectedID();
+            if (id == null || !checkFields(packageColumns, packageboxes, new[] { packageColumns[0], "Price" })) return;
+
+            Hashtable values = fieldValues(packageColumns, packageboxes);
+            values.Add(keyField, id);
+            records.dbInserts(packageTable, values);
+            foreach (Control box in packageboxes) { DrareDor.Utilities.clearFormFields(box); }
+            rowSelected(id);
+        }
+
+        private void removepackagebtn_Click(object sender, EventArgs e)
+        {
+            string id = selectedID();
+            if (id == null || packagelist.SelectedItems.Count == 0) return;
+
+            Hashtable package = new Hashtable();
+            package.Add(keyField, id);
+            package.Add(packageColumns[0], packagelist.SelectedItems[0].Text);
+            records.dbDelete(packageTable, package);
+            rowSelected(id);
         }
     }
 }

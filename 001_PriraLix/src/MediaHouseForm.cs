@@ -3,9 +3,8 @@ using System.Windows.Forms;
 
 namespace PriraLix
 {
-    public partial class MediaHouseForm : Form
+    public partial class MediaHouseForm : ListEditForm
     {
-
         public MediaHouseForm()
         {
             InitializeComponent();
