@@ -199,7 +199,7 @@ namespace PriraLix
             string err = "";
             for (int i = 0; i < columns.Length; i++)
             {
-                string value = boxes[i].Text.Trim();
+                string value = FormFields.text(boxes[i]);
                 if (value == "" && required.Contains(columns[i])) { err = " "; }
                 else if (value != "" && boxes[i] is MaskedTextBox) { DrareDor.Utilities.validatePhoneNum(value, out err); }
                 else if (value != "" && columns[i] == "EmailAddr") { DrareDor.Utilities.validateEmailAddr(value, out err); }
@@ -220,7 +220,7 @@ namespace PriraLix
             Hashtable values = new Hashtable();
             for (int i = 0; i < columns.Length; i++)
             {
-                string value = boxes[i].Text.Trim();
+                string value = FormFields.text(boxes[i]);
                 values.Add(columns[i], columns[i] == "Price" ? DrareDor.Utilities.getDecimalFormat(value) : value);
             }
             return values;

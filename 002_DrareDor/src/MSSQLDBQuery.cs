@@ -135,9 +135,7 @@ namespace DrareDor
                 {
                     try
                     {
-                        // A missing key throws on ToString. The catch then empties
-                        // SqlQstmtPackage, which drops any package line built before it in this
-                        // entry.
+                        // A missing key throws on ToString, and the catch skips this line only.
                         if (tbl["packageid"].ToString().Trim() != "")
                         {
                             SqlQstmtPackage = string.Format(itemcostInfo,
@@ -157,7 +155,6 @@ namespace DrareDor
                         // Placeholders already added to ParamVals for a dropped statement stay in
                         // the list. They are bound but never referenced, and the numbering of
                         // later placeholders stays correct.
-                        SqlQstmtPackage = "";
                     }
 
                     try
@@ -180,8 +177,7 @@ namespace DrareDor
                     }
                     catch
                     {
-                        // A failure here also discards the package line built just above.
-                        SqlQstmtPackage = "";
+                        // A missing video skips only the video line.
                     }
 
 
@@ -203,14 +199,12 @@ namespace DrareDor
                     }
                     catch
                     {
-                        // A failure here discards the package and video lines built earlier in
-                        // this entry.
-                        SqlQstmtPackage = "";
+                        // A missing band skips only the band line.
                     }
                 }
 
                 // Media-house lines accumulate across all burialarrangementinfo entries. A failed
-                // entry clears every line gathered so far.
+                // entry skips only its own line.
                 if (tableName.Trim() == "burialarrangementinfo")
                 {
                     try
@@ -231,7 +225,6 @@ namespace DrareDor
                     }
                     catch
                     {
-                        SqlQstmtMediaHouse = "";
                     }
 
                 }

@@ -1,0 +1,64 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace PriraLix
+{
+    // Helpers the funeral, invoice and report forms share: a column of labelled fields, and
+    // combo boxes filled from database rows.
+    public static class FormFields
+    {
+        // Adds each field under the one before it, its label to its left; returns the next free row.
+        public static int layout(Control parent, int left, int top, string[] labels, params Control[] fields)
+        {
+            for (int i = 0; i < fields.Length; i++)
+            {
+                parent.Controls.Add(new Label { Text = labels[i], Location = new Point(left, top + 3), Size = new Size(125, 20) });
+                fields[i].Location = new Point(left + 130, top);
+                fields[i].Width = 200;
+                parent.Controls.Add(fields[i]);
+                top += fields[i].Height > 30 ? fields[i].Height + 8 : 28;
+            }
+            return top;
+        }
+
+        // The trimmed text of a field; of a phone box, its digits alone (Mono keeps the mask's
+        // literals in Text whatever TextMaskFormat says).
+        public static string text(Control field)
+        {
+            return field is MaskedTextBox ? new string(field.Text.Where(char.IsDigit).ToArray()) : field.Text.Trim();
+        }
+
+        // Lists the rows in the combo box, each shown as its columns joined with spaces.
+        public static void fill(ComboBox cbo, Hashtable rows, params string[] columns)
+        {
+            cbo.Items.Clear();
+            cbo.Tag = rows;
+            for (int cnt = 0; cnt < rows.Count; cnt++)
+            {
+                string text = "";
+                foreach (string column in columns) { text += " " + ((Hashtable)rows[cnt])[column].ToString(); }
+                cbo.Items.Add(text.Trim());
+            }
+        }
+
+        // The row of the item chosen in a combo box that fill() filled, or null.
+        public static Hashtable selected(ComboBox cbo)
+        {
+            return cbo.SelectedIndex < 0 ? null : (Hashtable)((Hashtable)cbo.Tag)[cbo.SelectedIndex];
+        }
+
+        // Chooses the item whose row holds value in column; none when no row does.
+        public static void select(ComboBox cbo, string column, string value)
+        {
+            Hashtable rows = (Hashtable)cbo.Tag;
+            cbo.SelectedIndex = -1;
+            for (int cnt = 0; cnt < rows.Count; cnt++)
+            {
+                if (((Hashtable)rows[cnt])[column].ToString() == value) { cbo.SelectedIndex = cnt; }
+            }
+        }
+    }
+}
