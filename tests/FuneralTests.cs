@@ -61,6 +61,12 @@ public class FuneralTests
         Assert.Equal(1452m, Convert.ToDecimal(Ui.Value("SELECT TotalPrice FROM invoiceinfo WHERE InvID = '" + invoice + "'")));
         Assert.Equal("1 Main St, Kingston, , ", Ui.Value("SELECT Address FROM customerinfo c INNER JOIN deceaseinfo d ON d.CustID = c.CustID WHERE d.BodyID = '" + body + "'"));
         Assert.Equal("", Ui.Get<TextBox>(form, "dlnametxt").Text);
+
+        Form manage = Ui.Open(Ui.Logon(), "payInvoiceToolStripMenuItem");
+        Ui.Get<TextBox>(manage, "invnotxt").Text = invoice;
+        Ui.Click(Ui.Get<Button>(manage, "findbtn"));
+        Assert.Equal("Ann  Cole", Ui.Get<Label>(manage, "namelbl").Text);
+        Assert.Equal(4, Ui.Get<ListView>(manage, "itemlist").Items.Count);
     }
 
     [Fact]

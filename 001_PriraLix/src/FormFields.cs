@@ -10,6 +10,45 @@ namespace PriraLix
     // combo boxes filled from database rows.
     public static class FormFields
     {
+        // What is sold, in the order of the item type boxes (Casket, Wreath, Accessory, Package):
+        // its table, ID column and name column.
+        public static readonly string[][] itemTables = {
+            new[] { "casketinfo", "casketid", "name" },
+            new[] { "wreathinfo", "wreathid", "name" },
+            new[] { "accessoriesinfo", "accessoryid", "name" },
+            new[] { "packagecostinfo", "packageid", "packagename" } };
+
+        // Lists the items of the type chosen in itemtypecbo in itemcbo.
+        public static void fillItems(ComboBox itemtypecbo, ComboBox itemcbo)
+        {
+            Hashtable rows = new Hashtable();
+            if (itemtypecbo.SelectedIndex >= 0)
+            {
+                new DrareDor.MSSQLDBQuery().readDBTable(itemTables[itemtypecbo.SelectedIndex][0], ref rows, true);
+            }
+            fill(itemcbo, rows, itemTables[Math.Max(itemtypecbo.SelectedIndex, 0)][2]);
+        }
+
+        // Adds the item chosen in itemcbo to the list as ID, name, type, quantity, unit price and
+        // the quantity times the unit price; flags itemcbo when none is chosen.
+        public static void addItem(ComboBox itemtypecbo, ComboBox itemcbo, NumericUpDown qtynum, ListView list)
+        {
+            Hashtable item = selected(itemcbo);
+            if (item == null)
+            {
+                DrareDor.Utilities.flagField(itemcbo);
+                return;
+            }
+
+            string[] columns = itemTables[itemtypecbo.SelectedIndex];
+            ListViewItem line = list.Items.Add(item[columns[1]].ToString());
+            line.SubItems.Add(item[columns[2]].ToString());
+            line.SubItems.Add(itemtypecbo.Text);
+            line.SubItems.Add(qtynum.Value.ToString());
+            line.SubItems.Add(DrareDor.Utilities.getDecimalFormat(item["price"].ToString()));
+            line.SubItems.Add(DrareDor.Utilities.getDecimalFormat(qtynum.Value * Convert.ToDecimal(item["price"].ToString())));
+        }
+
         // Adds each field under the one before it, its label to its left; returns the next free row.
         public static int layout(Control parent, int left, int top, string[] labels, params Control[] fields)
         {

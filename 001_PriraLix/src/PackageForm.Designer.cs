@@ -43,10 +43,11 @@ namespace PriraLix
             this.removeitembtn.Text = "Remove Item";
             this.removeitembtn.Click += new System.EventHandler(this.removeitembtn_Click);
             this.contentslist.Columns.Add("Item ID", 120);
-            this.contentslist.Columns.Add("Item", 110);
-            this.contentslist.Columns.Add("Type", 80);
-            this.contentslist.Columns.Add("Qty", 50);
-            this.contentslist.Columns.Add("Total Price", 90);
+            this.contentslist.Columns.Add("Item", 100);
+            this.contentslist.Columns.Add("Type", 70);
+            this.contentslist.Columns.Add("Qty", 40);
+            this.contentslist.Columns.Add("Unit Price", 80);
+            this.contentslist.Columns.Add("Total Price", 80);
             this.contentslist.FullRowSelect = true;
             this.contentslist.Location = new System.Drawing.Point(12, 410);
             this.contentslist.Name = "contentslist";

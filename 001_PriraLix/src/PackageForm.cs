@@ -8,10 +8,6 @@ namespace PriraLix
     // accessories with their quantities.
     public partial class PackageForm : ListEditForm
     {
-        private static readonly string[] itemTables = { "casketinfo", "wreathinfo", "accessoriesinfo" };
-        private static readonly string[] itemKeys = { "casketid", "wreathid", "accessoryid" };
-        private Hashtable items = new Hashtable();
-
         public PackageForm()
         {
             InitializeComponent();
@@ -19,31 +15,12 @@ namespace PriraLix
 
         private void itemtypecbo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            itemcbo.Items.Clear();
-            if (itemtypecbo.SelectedIndex < 0) return;
-
-            records.readDBTable(itemTables[itemtypecbo.SelectedIndex], ref items, true);
-            for (int cnt = 0; cnt < items.Count; cnt++)
-            {
-                itemcbo.Items.Add(((Hashtable)items[cnt])["name"].ToString());
-            }
+            FormFields.fillItems(itemtypecbo, itemcbo);
         }
 
         private void additembtn_Click(object sender, EventArgs e)
         {
-            if (itemcbo.SelectedIndex < 0)
-            {
-                DrareDor.Utilities.flagField(itemcbo);
-                return;
-            }
-
-            Hashtable item = (Hashtable)items[itemcbo.SelectedIndex];
-            decimal total = qtynum.Value * Convert.ToDecimal(item["price"].ToString());
-            ListViewItem line = contentslist.Items.Add(item[itemKeys[itemtypecbo.SelectedIndex]].ToString());
-            line.SubItems.Add(item["name"].ToString());
-            line.SubItems.Add(itemtypecbo.Text);
-            line.SubItems.Add(qtynum.Value.ToString());
-            line.SubItems.Add(DrareDor.Utilities.getDecimalFormat(total));
+            FormFields.addItem(itemtypecbo, itemcbo, qtynum, contentslist);
         }
 
         private void removeitembtn_Click(object sender, EventArgs e)
@@ -60,10 +37,12 @@ namespace PriraLix
             {
                 Hashtable row = (Hashtable)rows[cnt];
                 ListViewItem line = contentslist.Items.Add(row["itemid"].ToString());
-                foreach (string column in new[] { "itemname", "itemtype", "quantity", "totalprice" })
+                foreach (string column in new[] { "itemname", "itemtype", "quantity" })
                 {
                     line.SubItems.Add(row[column].ToString());
                 }
+                line.SubItems.Add(DrareDor.Utilities.getDecimalFormat(Convert.ToDecimal(row["totalprice"].ToString()) / Convert.ToDecimal(row["quantity"])));
+                line.SubItems.Add(row["totalprice"].ToString());
             }
         }
 
@@ -81,7 +60,7 @@ namespace PriraLix
                 values.Add("ItemName", line.SubItems[1].Text);
                 values.Add("ItemType", line.SubItems[2].Text);
                 values.Add("Quantity", line.SubItems[3].Text);
-                values.Add("TotalPrice", line.SubItems[4].Text);
+                values.Add("TotalPrice", line.SubItems[5].Text);
                 lines.Add(values);
             }
             if (lines.Count > 0) { records.dbInserts("packageinfo", lines); }
