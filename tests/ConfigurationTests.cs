@@ -4,11 +4,6 @@ using Xunit;
 
 public class ConfigurationTests
 {
-    private static void Fill(Form form, string[] boxesAndValues)
-    {
-        for (int i = 0; i < boxesAndValues.Length; i += 2) { Ui.Get<Control>(form, boxesAndValues[i]).Text = boxesAndValues[i + 1]; }
-    }
-
     // Adds two rows, changes the first and deletes the second; the first box gets unique values.
     [Theory]
     [InlineData("casketAdministrationToolStripMenuItem", "casketinfo", "CasketID", "C", "nametxt", "", "pricetxt", "1500")]
@@ -21,11 +16,11 @@ public class ConfigurationTests
         Form form = Ui.Open(Ui.Logon(), menu);
         string first = Ui.Unique("a"), second = Ui.Unique("b"), changed = Ui.Unique("c");
         boxesAndValues[1] = first;
-        Fill(form, boxesAndValues);
+        Ui.Fill(form, boxesAndValues);
         Ui.Click(Ui.Get<Button>(form, "addbtn"));
         Assert.Equal("", Ui.Get<Control>(form, boxesAndValues[0]).Text);
         boxesAndValues[1] = second;
-        Fill(form, boxesAndValues);
+        Ui.Fill(form, boxesAndValues);
         Ui.Click(Ui.Get<Button>(form, "addbtn"));
 
         string id = Ui.Select(form, "list", 1, first).Text;
@@ -45,7 +40,7 @@ public class ConfigurationTests
     {
         Form form = Ui.Open(Ui.Logon(), "casketAdministrationToolStripMenuItem");
         string name = Ui.Unique("oak");
-        Fill(form, new[] { "nametxt", name, "pricetxt", "1500" });
+        Ui.Fill(form, "nametxt", name, "pricetxt", "1500");
         Ui.Click(Ui.Get<Button>(form, "addbtn"));
         Assert.Equal("1,500.00", Ui.Select(form, "list", 1, name).SubItems[2].Text);
         Assert.Equal("1500.00", Ui.Value("SELECT Price FROM casketinfo WHERE Name = '" + name + "'"));
@@ -56,11 +51,11 @@ public class ConfigurationTests
     {
         Form form = Ui.Open(Ui.Logon(), "vehicleDriverToolStripMenuItem");
         string name = Ui.Unique("d");
-        Fill(form, new[] { "fnametxt", name, "lnametxt", "", "teltxt", "8765551234" });
+        Ui.Fill(form, "fnametxt", name, "lnametxt", "", "teltxt", "8765551234");
         Ui.Click(Ui.Get<Button>(form, "addbtn"));
         Assert.Equal(System.Drawing.Color.Red, Ui.Get<Control>(form, "lnametxt").BackColor);
 
-        Fill(form, new[] { "lnametxt", "Reid", "teltxt", "12345" });
+        Ui.Fill(form, "lnametxt", "Reid", "teltxt", "12345");
         Assert.Equal(new[] { "Error: Invalid phone number." }, Ui.Answer(() => Ui.Click(Ui.Get<Button>(form, "addbtn"))));
         Assert.Equal(System.Drawing.Color.Red, Ui.Get<Control>(form, "teltxt").BackColor);
         Assert.Null(Ui.Value("SELECT DriverID FROM driverinfo WHERE FName = '" + name + "'"));
@@ -85,14 +80,14 @@ public class ConfigurationTests
     {
         Ui.Sql("DELETE FROM emailinfo");
         Form form = Ui.Open(Ui.Logon(), "emailSetupToolStripMenuItem");
-        Fill(form, new[] { "smtpservertxt", "localhost", "porttxt", "25", "emailaddrtxt", "office@example.com", "usernametxt", "office", "passwordtxt", "pw" });
+        Ui.Fill(form, "smtpservertxt", "localhost", "porttxt", "25", "emailaddrtxt", "office@example.com", "usernametxt", "office", "passwordtxt", "pw");
         Ui.Answer(() => Ui.Click(Ui.Get<Button>(form, "savebtn")));
-        Fill(form, new[] { "smtpservertxt", "mail.example.com" });
+        Ui.Fill(form, "smtpservertxt", "mail.example.com");
         Ui.Answer(() => Ui.Click(Ui.Get<Button>(form, "savebtn")));
         Assert.Equal("1", Ui.Value("SELECT COUNT(*) FROM emailinfo"));
         Assert.Equal("mail.example.com", Ui.Value("SELECT SMTPServer FROM emailinfo"));
 
-        Fill(form, new[] { "emailaddrtxt", "office@example", "smtpservertxt", "other" });
+        Ui.Fill(form, "emailaddrtxt", "office@example", "smtpservertxt", "other");
         Assert.Single(Ui.Answer(() => Ui.Click(Ui.Get<Button>(form, "savebtn"))));
         Assert.Equal(System.Drawing.Color.Red, Ui.Get<Control>(form, "emailaddrtxt").BackColor);
         Assert.Equal("mail.example.com", Ui.Value("SELECT SMTPServer FROM emailinfo"));

@@ -7,11 +7,6 @@ using Xunit;
 
 public class FuneralTests
 {
-    private static void Fill(Form form, params string[] boxesAndValues)
-    {
-        for (int i = 0; i < boxesAndValues.Length; i += 2) { Ui.Get<Control>(form, boxesAndValues[i]).Text = boxesAndValues[i + 1]; }
-    }
-
     private static void Choose(Form form, string combo, string text)
     {
         ComboBox box = Ui.Get<ComboBox>(form, combo);
@@ -38,7 +33,7 @@ public class FuneralTests
         db.dbInserts("mediahousepackageinfo", new System.Collections.ArrayList { Ui.Row("MediaHouseID", h1, "PackageName", "Notice", "Price", "50.00"), Ui.Row("MediaHouseID", h2, "PackageName", "Spot", "Price", "70.00") });
 
         Form form = Ui.Open(Ui.Logon(), "newToolStripMenuItem");
-        Fill(form, "cfnametxt", "Ann", "clnametxt", "Cole", "cstreettxt", "1 Main St", "ccitytxt", "Kingston", "dfnametxt", "Joe", "dlnametxt", last, "churchtxt", "St Mary");
+        Ui.Fill(form, "cfnametxt", "Ann", "clnametxt", "Cole", "cstreettxt", "1 Main St", "ccitytxt", "Kingston", "dfnametxt", "Joe", "dlnametxt", last, "churchtxt", "St Mary");
         Choose(form, "packagecbo", package + " 1000.00");
         Choose(form, "bandcbo", band);
         Choose(form, "bandpackagecbo", "Choir 200.00");
@@ -74,7 +69,7 @@ public class FuneralTests
     {
         string first = Ui.Unique("Joe");
         Form form = Ui.Open(Ui.Logon(), "newToolStripMenuItem");
-        Fill(form, "cfnametxt", "Ann", "clnametxt", "Cole", "dfnametxt", first);
+        Ui.Fill(form, "cfnametxt", "Ann", "clnametxt", "Cole", "dfnametxt", first);
         Ui.Click(Ui.Get<Button>(form, "savebtn"));
         Assert.Equal(System.Drawing.Color.Red, Ui.Get<TextBox>(form, "dlnametxt").BackColor);
         Assert.Null(Ui.Value("SELECT BodyID FROM deceaseinfo WHERE FName = '" + first + "'"));

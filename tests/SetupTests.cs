@@ -5,11 +5,6 @@ using Xunit;
 
 public class SetupTests
 {
-    private static void Fill(Form form, params string[] boxesAndValues)
-    {
-        for (int i = 0; i < boxesAndValues.Length; i += 2) { Ui.Get<Control>(form, boxesAndValues[i]).Text = boxesAndValues[i + 1]; }
-    }
-
     private static void AddItem(Form form, int type, string name, int quantity)
     {
         Ui.Get<ComboBox>(form, "itemtypecbo").SelectedIndex = type;
@@ -28,7 +23,7 @@ public class SetupTests
         db.dbInserts("wreathinfo", Ui.Row("WreathID", db.getNextAvailableID("W", false), "Name", wreath, "Price", "75.50"));
 
         Form form = Ui.Open(Ui.Logon(), "setupPackagesToolStripMenuItem");
-        Fill(form, "packagenametxt", package, "pricetxt", "1200");
+        Ui.Fill(form, "packagenametxt", package, "pricetxt", "1200");
         AddItem(form, 0, casket, 1);
         AddItem(form, 1, wreath, 2);
         Ui.Click(Ui.Get<Button>(form, "addbtn"));
@@ -54,12 +49,12 @@ public class SetupTests
     {
         string house = Ui.Unique("Gleaner");
         Form form = Ui.Open(Ui.Logon(), "mediAHouseAdministrationToolStripMenuItem");
-        Fill(form, "nametxt", house, "mediatypecbo", "Radio", "emailaddrtxt", "ads@example.com", "teltxt", "8765551234");
+        Ui.Fill(form, "nametxt", house, "mediatypecbo", "Radio", "emailaddrtxt", "ads@example.com", "teltxt", "8765551234");
         Ui.Click(Ui.Get<Button>(form, "addbtn"));
         string id = Ui.Select(form, "list", 1, house).Text;
         Assert.StartsWith("M", id);
 
-        Fill(form, "packagepackagenametxt", "Notice", "packagedurationtxt", "30 s", "packagepricetxt", "500");
+        Ui.Fill(form, "packagepackagenametxt", "Notice", "packagedurationtxt", "30 s", "packagepricetxt", "500");
         Ui.Click(Ui.Get<Button>(form, "addpackagebtn"));
         Assert.Equal("500.00", Ui.Value("SELECT Price FROM mediahousepackageinfo WHERE MediaHouseID = '" + id + "' AND PackageName = 'Notice'"));
         Assert.Single(Ui.Get<ListView>(form, "packagelist").Items);
@@ -73,7 +68,7 @@ public class SetupTests
     {
         string band = Ui.Unique("band");
         Form bands = Ui.Open(Ui.Logon(), "bandAdministrationToolStripMenuItem");
-        Fill(bands, "nametxt", band, "contactnotxt", "5551234");
+        Ui.Fill(bands, "nametxt", band, "contactnotxt", "5551234");
         Ui.Click(Ui.Get<Button>(bands, "addbtn"));
         Assert.Equal("B", Ui.Value("SELECT Type FROM videoorbandinfo WHERE Name = '" + band + "'"));
         Assert.StartsWith("B0", Ui.Select(bands, "list", 1, band).Text);
@@ -97,11 +92,11 @@ public class SetupTests
         Ui.Get<TextBox>(form, "accesstxt").Text = "VE";
         Ui.Answer(() => Ui.Click(Ui.Get<Button>(form, "savegroupbtn")));
 
-        Fill(form, "usernametxt", user, "passwordtxt", "pw");
+        Ui.Fill(form, "usernametxt", user, "passwordtxt", "pw");
         ComboBox groups = Ui.Get<ComboBox>(form, "usergroupcbo");
         groups.SelectedIndex = groups.Items.IndexOf(group);
         Ui.Click(Ui.Get<Button>(form, "addbtn"));
-        Fill(form, "usernametxt", user, "passwordtxt", "other");
+        Ui.Fill(form, "usernametxt", user, "passwordtxt", "other");
         groups.SelectedIndex = 0;
         Assert.Single(Ui.Answer(() => Ui.Click(Ui.Get<Button>(form, "addbtn"))));
         Assert.Equal("1", Ui.Value("SELECT COUNT(*) FROM userinfo WHERE UserName = '" + user + "'"));

@@ -39,6 +39,11 @@ static class Ui
         return child;
     }
 
+    public static void Fill(Form form, params string[] boxesAndValues)
+    {
+        for (int i = 0; i < boxesAndValues.Length; i += 2) { Get<Control>(form, boxesAndValues[i]).Text = boxesAndValues[i + 1]; }
+    }
+
     public static T Get<T>(Control parent, string name) where T : Control
     {
         return (T)parent.Controls.Find(name, true).Single();
