@@ -21,12 +21,10 @@ namespace PriraLix
         // Lists the items of the type chosen in itemtypecbo in itemcbo.
         public static void fillItems(ComboBox itemtypecbo, ComboBox itemcbo)
         {
-            Hashtable rows = new Hashtable();
-            if (itemtypecbo.SelectedIndex >= 0)
-            {
-                new DrareDor.MSSQLDBQuery().readDBTable(itemTables[itemtypecbo.SelectedIndex][0], ref rows, true);
-            }
-            fill(itemcbo, rows, itemTables[Math.Max(itemtypecbo.SelectedIndex, 0)][2]);
+            if (itemtypecbo.SelectedIndex < 0)
+                fill(itemcbo, new Hashtable());
+            else
+                fillFrom(itemcbo, itemTables[itemtypecbo.SelectedIndex][0], null, null, itemTables[itemtypecbo.SelectedIndex][2]);
         }
 
         // Adds the item chosen in itemcbo to the list as ID, name, type, quantity, unit price and
@@ -81,6 +79,17 @@ namespace PriraLix
                 foreach (string column in columns) { text += " " + ((Hashtable)rows[cnt])[column].ToString(); }
                 cbo.Items.Add(text.Trim());
             }
+        }
+
+        // Lists the rows of the table (those whose field is like value, when a field is given).
+        public static void fillFrom(ComboBox cbo, string table, string field, string value, params string[] columns)
+        {
+            Hashtable rows = new Hashtable();
+            if (field == null)
+                new DrareDor.MSSQLDBQuery().readDBTable(table, ref rows, true);
+            else
+                new DrareDor.MSSQLDBQuery().readDBTable(table, ref rows, field, value);
+            fill(cbo, rows, columns);
         }
 
         // The row of the item chosen in a combo box that fill() filled, or null.

@@ -17,22 +17,12 @@ namespace PriraLix
         {
             DrareDor.Utilities.setFormAccess(this, DrareDor.Utilities.getFormAcess(this.Name, DrareDor.Utilities.USER_FORMS_ACCESS));
 
-            fillFrom(drivercbo, "driverinfo", null, null, "fname", "lname");
-            fillFrom(vehiclecbo, "vehicleinfo", null, null, "make", "model", "plateno");
-            fillFrom(packagecbo, "packagecostinfo", null, null, "packagename", "price");
-            fillFrom(videocbo, "videoorbandinfo", "type", "V", "name");
-            fillFrom(bandcbo, "videoorbandinfo", "type", "B", "name");
-            fillFrom(mediahousecbo, "mediahouseinfo", null, null, "name");
-        }
-
-        private void fillFrom(ComboBox cbo, string table, string field, string value, params string[] columns)
-        {
-            Hashtable rows = new Hashtable();
-            if (field == null)
-                records.readDBTable(table, ref rows, true);
-            else
-                records.readDBTable(table, ref rows, field, value);
-            FormFields.fill(cbo, rows, columns);
+            FormFields.fillFrom(drivercbo, "driverinfo", null, null, "fname", "lname");
+            FormFields.fillFrom(vehiclecbo, "vehicleinfo", null, null, "make", "model", "plateno");
+            FormFields.fillFrom(packagecbo, "packagecostinfo", null, null, "packagename", "price");
+            FormFields.fillFrom(videocbo, "videoorbandinfo", "type", "V", "name");
+            FormFields.fillFrom(bandcbo, "videoorbandinfo", "type", "B", "name");
+            FormFields.fillFrom(mediahousecbo, "mediahouseinfo", null, null, "name");
         }
 
         // A videographer, band or media house chosen: list its packages.
@@ -40,9 +30,9 @@ namespace PriraLix
         {
             Hashtable provider = FormFields.selected((ComboBox)sender);
             if (sender == mediahousecbo)
-                fillFrom(mediapackagecbo, "mediahousepackageinfo", "mediahouseid", provider == null ? "" : provider["mediahouseid"].ToString(), "packagename", "price");
+                FormFields.fillFrom(mediapackagecbo, "mediahousepackageinfo", "mediahouseid", provider == null ? "" : provider["mediahouseid"].ToString(), "packagename", "price");
             else
-                fillFrom(sender == videocbo ? videopackagecbo : bandpackagecbo, "videographerinfo", "v_id", provider == null ? "" : provider["v_id"].ToString(), "name", "price");
+                FormFields.fillFrom(sender == videocbo ? videopackagecbo : bandpackagecbo, "videographerinfo", "v_id", provider == null ? "" : provider["v_id"].ToString(), "name", "price");
         }
 
         private void addadvertbtn_Click(object sender, EventArgs e)

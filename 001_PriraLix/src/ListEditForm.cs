@@ -92,14 +92,9 @@ namespace PriraLix
                         break;
                 }
                 box.Name = namePrefix + columns[i].ToLower() + (box is ComboBox ? "cbo" : "txt");
-                box.Location = new Point(140, top);
-                box.Size = new Size(200, 20);
                 added[i] = box;
-                this.Controls.Add(new Label { Text = labels[i], Location = new Point(12, top + 3), Size = new Size(125, 20) });
-                this.Controls.Add(box);
-                top += 28;
             }
-            top += 10;
+            top = FormFields.layout(this, 10, top, labels, added) + 10;
             return added;
         }
 

@@ -17,12 +17,8 @@ namespace PriraLix
         {
             DrareDor.Utilities.setFormAccess(this, DrareDor.Utilities.getFormAcess(this.Name, DrareDor.Utilities.USER_FORMS_ACCESS));
 
-            Hashtable rows = new Hashtable();
-            records.readDBTable("driverinfo", ref rows, true);
-            FormFields.fill(drivercbo, rows, "fname", "lname");
-            rows = new Hashtable();
-            records.readDBTable("vehicleinfo", ref rows, true);
-            FormFields.fill(vehiclecbo, rows, "make", "model", "plateno");
+            FormFields.fillFrom(drivercbo, "driverinfo", null, null, "fname", "lname");
+            FormFields.fillFrom(vehiclecbo, "vehicleinfo", null, null, "make", "model", "plateno");
         }
 
         private void searchbtn_Click(object sender, EventArgs e)
