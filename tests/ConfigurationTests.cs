@@ -55,10 +55,29 @@ public class ConfigurationTests
         Ui.Click(Ui.Get<Button>(form, "addbtn"));
         Assert.Equal(System.Drawing.Color.Red, Ui.Get<Control>(form, "lnametxt").BackColor);
 
-        Ui.Fill(form, "lnametxt", "Reid", "teltxt", "12345");
+        Ui.Fill(form, "lnametxt", "Reid");
+        Assert.Equal(new[] { "Phone number is less than 7 digits. Do you want to re-enter..." }, Ui.Answer(() => Ui.Type(form, "teltxt", "12345"), DialogResult.No));
         Assert.Equal(new[] { "Error: Invalid phone number." }, Ui.Answer(() => Ui.Click(Ui.Get<Button>(form, "addbtn"))));
         Assert.Equal(System.Drawing.Color.Red, Ui.Get<Control>(form, "teltxt").BackColor);
         Assert.Null(Ui.Value("SELECT DriverID FROM driverinfo WHERE FName = '" + name + "'"));
+    }
+
+    [Fact]
+    public void TypedPhoneNumbersAreStoredAndShownWhole()
+    {
+        Form form = Ui.Open(Ui.Logon(), "vehicleDriverToolStripMenuItem");
+        string ten = Ui.Unique("t"), seven = Ui.Unique("s");
+        Ui.Fill(form, "fnametxt", ten, "lnametxt", "Reid");
+        Ui.Type(form, "teltxt", "8765551234");
+        Ui.Click(Ui.Get<Button>(form, "addbtn"));
+        Ui.Fill(form, "fnametxt", seven, "lnametxt", "Reid");
+        Ui.Type(form, "teltxt", "5559876");
+        Ui.Click(Ui.Get<Button>(form, "addbtn"));
+        Assert.Equal("5559876", Ui.Value("SELECT Tel FROM driverinfo WHERE FName = '" + seven + "'"));
+
+        Ui.Select(form, "list", 1, ten);
+        Ui.Click(Ui.Get<Button>(form, "savebtn"));
+        Assert.Equal("8765551234", Ui.Value("SELECT Tel FROM driverinfo WHERE FName = '" + ten + "'"));
     }
 
     [Fact]

@@ -26,6 +26,19 @@ public class StartTests
     }
 
     [Fact]
+    public void FormsShowAndGateTheirButtonsByTheGroupsAccess()
+    {
+        string group = Ui.Unique("G"), user = Ui.Unique("v");
+        Ui.Sql("INSERT INTO groupinfo VALUES ('" + group + "', '" + group + "'); INSERT INTO groupobjectinfo VALUES ('" + group + "', 'User Form', 'N', 'V');" +
+            "INSERT INTO userinfo SELECT '" + user + "', Password, '" + group + "' FROM userinfo WHERE UserName = 'admin'");
+        MainForm main = Ui.Logon(user, "admin");
+        Form users = Ui.Show(main, "optionsToolStripMenuItem");
+        Assert.True(users.Visible);
+        Assert.All(new[] { "addbtn", "savebtn", "deletebtn", "addgroupbtn", "savegroupbtn" }, b => Assert.False(Ui.Get<Button>(users, b).Enabled, b));
+        Assert.False(Ui.Show(main, "newToolStripMenuItem").Visible);
+    }
+
+    [Fact]
     public void AdminSeesEveryMenu()
     {
         MainForm main = Ui.Logon();

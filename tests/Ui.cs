@@ -29,14 +29,39 @@ static class Ui
     }
 
     // Clicks the menu item and returns the child window it opened. The child of a hidden window
-    // stays hidden, so its Load is raised here as showing it would.
+    // stays hidden, so its Load and Shown are raised here as showing it would.
     public static Form Open(Form main, string menuItem)
+    {
+        Form child = Opened(main, menuItem);
+        Raise(child, "OnLoad");
+        Raise(child, "OnShown");
+        return child;
+    }
+
+    // Clicks the menu item and shows the child it opened for real, in a window shown in MainForm's stead.
+    public static Form Show(Form main, string menuItem)
+    {
+        Form child = Opened(main, menuItem), host = new Form { IsMdiContainer = true };
+        host.Show();
+        child.MdiParent = host;
+        child.Show();
+        return child;
+    }
+
+    private static Form Opened(Form main, string menuItem)
     {
         Form[] before = main.MdiChildren;
         MenuItem(main, menuItem).PerformClick();
-        Form child = main.MdiChildren.Except(before).Single();
-        Raise(child, "OnLoad");
-        return child;
+        return main.MdiChildren.Except(before).Single();
+    }
+
+    // Types into the box as a user would: entering it, typing, leaving it.
+    public static void Type(Form form, string box, string text)
+    {
+        Control control = Get<Control>(form, box);
+        Raise(control, "OnEnter");
+        control.Text = text;
+        Raise(control, "OnLeave");
     }
 
     public static void Fill(Form form, params string[] boxesAndValues)

@@ -130,6 +130,7 @@ namespace PriraLix
             this.Controls.AddRange(new System.Windows.Forms.Control[] { this.tabs, this.savebtn, this.closebtn });
             this.Name = "FuneralControlForm";
             this.Load += new System.EventHandler(this.FuneralControlForm_Load);
+            this.Shown += new System.EventHandler(this.FuneralControlForm_Shown);
         }
     }
 }

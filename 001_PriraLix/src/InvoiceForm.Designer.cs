@@ -60,7 +60,7 @@ namespace PriraLix
             this.ClientSize = new System.Drawing.Size(524, 670);
             this.Controls.AddRange(new System.Windows.Forms.Control[] { new System.Windows.Forms.Label { Text = "Invoice Number", Location = new System.Drawing.Point(12, 15) }, this.invnotxt, this.findbtn, this.paidlbl, this.itemlist, this.paymentbox, this.savebtn, this.closebtn });
             this.Name = "InvoiceForm";
-            this.Load += new System.EventHandler(this.InvoiceForm_Load);
+            this.Shown += new System.EventHandler(this.InvoiceForm_Shown);
         }
     }
 }

@@ -15,7 +15,8 @@ namespace PriraLix
             InitializeComponent();
         }
 
-        private void InvoiceForm_Load(object sender, EventArgs e)
+        // The access is set once the form is shown: Show makes a form that Load hid visible again.
+        private void InvoiceForm_Shown(object sender, EventArgs e)
         {
             DrareDor.Utilities.setFormAccess(this, DrareDor.Utilities.getFormAcess(this.Name, DrareDor.Utilities.USER_FORMS_ACCESS));
         }

@@ -109,9 +109,15 @@ namespace PriraLix
 
         protected override void OnLoad(EventArgs e)
         {
-            DrareDor.Utilities.setFormAccess(this, DrareDor.Utilities.getFormAcess(this.Name, DrareDor.Utilities.USER_FORMS_ACCESS));
             loadRows();
             base.OnLoad(e);
+        }
+
+        // The access is set once the form is shown: Show makes a form that Load hid visible again.
+        protected override void OnShown(EventArgs e)
+        {
+            DrareDor.Utilities.setFormAccess(this, DrareDor.Utilities.getFormAcess(this.Name, DrareDor.Utilities.USER_FORMS_ACCESS));
+            base.OnShown(e);
         }
 
         private void loadRows()
@@ -146,7 +152,10 @@ namespace PriraLix
         {
             for (int i = 0; i < columns.Length; i++)
             {
-                boxes[i].Text = row[columns[i].ToLower()].ToString();
+                string value = row[columns[i].ToLower()].ToString();
+                // A phone box gets the mask that fits the stored number, as leaving the box chooses it.
+                if (boxes[i] is MaskedTextBox) { ((MaskedTextBox)boxes[i]).Mask = value.Length == 10 ? "999 000-0000" : "000-0000"; }
+                boxes[i].Text = value;
             }
         }
 
@@ -270,6 +279,7 @@ namespace PriraLix
             records.dbUpdates(table, fieldValues(columns, boxes), keyField, id);
             rowSaved(id);
             loadRows();
+            list.Items.Cast<ListViewItem>().First(item => item.Text == id).Selected = true;
         }
 
         private void deletebtn_Click(object sender, EventArgs e)

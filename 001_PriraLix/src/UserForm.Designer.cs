@@ -129,6 +129,7 @@ namespace PriraLix
             this.Controls.AddRange(new System.Windows.Forms.Control[] { this.usergroupbox, this.groupsbox, this.closebtn });
             this.Name = "UserForm";
             this.Load += new System.EventHandler(this.UserForm_Load);
+            this.Shown += new System.EventHandler(this.UserForm_Shown);
         }
     }
 }

@@ -16,10 +16,16 @@ namespace PriraLix
             InitializeComponent();
         }
 
-        private void UserForm_Load(object sender, EventArgs e)
+        // The access is set once the form is shown: Show makes a form that Load hid visible again.
+        private void UserForm_Shown(object sender, EventArgs e)
         {
             DrareDor.Utilities.setFormAccess(this, DrareDor.Utilities.getFormAcess(this.Name, DrareDor.Utilities.USER_FORMS_ACCESS));
+            addgroupbtn.Enabled = addbtn.Enabled;
+            savegroupbtn.Enabled = savebtn.Enabled;
+        }
 
+        private void UserForm_Load(object sender, EventArgs e)
+        {
             records.readDBTable("appobjectsinfo", ref objects, true);
             for (int cnt = 0; cnt < objects.Count; cnt++)
             {

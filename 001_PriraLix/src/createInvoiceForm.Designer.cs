@@ -33,7 +33,7 @@ namespace PriraLix
             this.ClientSize = new System.Drawing.Size(524, 355);
             this.Controls.AddRange(new System.Windows.Forms.Control[] { this.additembtn, this.removeitembtn, this.itemlist, this.savebtn, this.closebtn });
             this.Name = "createInvoiceForm";
-            this.Load += new System.EventHandler(this.createInvoiceForm_Load);
+            this.Shown += new System.EventHandler(this.createInvoiceForm_Shown);
         }
     }
 }

@@ -14,7 +14,8 @@ namespace PriraLix
             InitializeComponent();
         }
 
-        private void createInvoiceForm_Load(object sender, EventArgs e)
+        // The access is set once the form is shown: Show makes a form that Load hid visible again.
+        private void createInvoiceForm_Shown(object sender, EventArgs e)
         {
             DrareDor.Utilities.setFormAccess(this, DrareDor.Utilities.getFormAcess(this.Name, DrareDor.Utilities.USER_FORMS_ACCESS));
         }

@@ -52,6 +52,7 @@ namespace PriraLix
             this.Controls.AddRange(new System.Windows.Forms.Control[] { new System.Windows.Forms.Label { Text = "Last Name", Location = new System.Drawing.Point(12, 15) }, this.searchtxt, this.searchbtn, this.resultlist, this.savebtn, this.closebtn });
             this.Name = "searchAndEditDeceaseForm";
             this.Load += new System.EventHandler(this.searchAndEditDeceaseForm_Load);
+            this.Shown += new System.EventHandler(this.searchAndEditDeceaseForm_Shown);
         }
     }
 }

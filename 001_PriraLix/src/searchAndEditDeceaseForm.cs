@@ -13,10 +13,14 @@ namespace PriraLix
             InitializeComponent();
         }
 
-        private void searchAndEditDeceaseForm_Load(object sender, EventArgs e)
+        // The access is set once the form is shown: Show makes a form that Load hid visible again.
+        private void searchAndEditDeceaseForm_Shown(object sender, EventArgs e)
         {
             DrareDor.Utilities.setFormAccess(this, DrareDor.Utilities.getFormAcess(this.Name, DrareDor.Utilities.USER_FORMS_ACCESS));
+        }
 
+        private void searchAndEditDeceaseForm_Load(object sender, EventArgs e)
+        {
             FormFields.fillFrom(drivercbo, "driverinfo", null, null, "fname", "lname");
             FormFields.fillFrom(vehiclecbo, "vehicleinfo", null, null, "make", "model", "plateno");
         }

@@ -781,7 +781,9 @@ namespace DrareDor
         private static void maskedTextBox_Leave(object sender, EventArgs e)
         {
             string err = "";
-            if (((MaskedTextBox)sender).Text.Trim().Length == 10)
+            MaskedTextBox mtxt = sender as MaskedTextBox;
+            string phoneNum = mtxt.Text; //read before the mask is set: setting it drops the text under Mono
+            if (phoneNum.Trim().Length == 10)
             {
                 ((MaskedTextBox)sender).Mask = "999 000-0000";
             }
@@ -790,8 +792,7 @@ namespace DrareDor
                 ((MaskedTextBox)sender).Mask = "000-0000";
             }
 
-            MaskedTextBox mtxt = sender as MaskedTextBox;
-            mtxt.Text = phoneNumberPadding(mtxt.Text, mtxt.Mask, out err);
+            mtxt.Text = phoneNumberPadding(phoneNum, mtxt.Mask, out err);
 
             if (err.Trim() != "")
             {
@@ -808,9 +809,10 @@ namespace DrareDor
         
         private static void maskedTextBox_Enter(object sender, EventArgs e)
         {
-            ((MaskedTextBox)sender).Text = ((MaskedTextBox)sender).Text.Trim();
+            string phoneNum = new string(((MaskedTextBox)sender).Text.Where(char.IsDigit).ToArray()); //Mono keeps the mask's prompts as text once the mask is gone
             ((MaskedTextBox)sender).Focus();
             ((MaskedTextBox)sender).Mask = "";
+            ((MaskedTextBox)sender).Text = phoneNum;
 
             if (((MaskedTextBox)sender).Text.Trim() == "")
             {
