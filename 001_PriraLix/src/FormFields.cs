@@ -52,8 +52,8 @@ namespace PriraLix
         {
             for (int i = 0; i < fields.Length; i++)
             {
-                parent.Controls.Add(new Label { Text = labels[i], Location = new Point(left, top + 3), Size = new Size(125, 20) });
-                fields[i].Location = new Point(left + 130, top);
+                parent.Controls.Add(new Label { Text = labels[i], Location = new Point(left, top + 3), Size = new Size(140, 20) });
+                fields[i].Location = new Point(left + 145, top);
                 fields[i].Width = 200;
                 parent.Controls.Add(fields[i]);
                 top += fields[i].Height > 30 ? fields[i].Height + 8 : 28;

@@ -28,7 +28,8 @@ namespace PriraLix
             this.additembtn.Click += new System.EventHandler(this.additembtn_Click);
             this.removeitembtn.Click += new System.EventHandler(this.removeitembtn_Click);
             this.savebtn.Click += new System.EventHandler(this.savebtn_Click);
-            foreach (string column in new[] { "Item ID", "Item", "Type", "Qty", "Unit Price", "Total" }) { this.itemlist.Columns.Add(column, 82); }
+            foreach (string column in new[] { "Item ID", "Item", "Type", "Qty", "Unit Price", "Total" }) { this.itemlist.Columns.Add(column, 74); }
+            this.itemlist.Columns[0].Width = 120;
             FormFields.layout(this, 12, 12, new[] { "Customer Name", "Item Type", "Item", "Quantity" }, this.custnametxt, this.itemtypecbo, this.itemcbo, this.qtynum);
             this.ClientSize = new System.Drawing.Size(524, 355);
             this.Controls.AddRange(new System.Windows.Forms.Control[] { this.additembtn, this.removeitembtn, this.itemlist, this.savebtn, this.closebtn });

@@ -49,7 +49,7 @@ namespace PriraLix
                 new[] { "First Name", "Middle Initial", "Last Name", "Body ID No.", "Burial Order No.", "Funeral Date", "Funeral Time", "Church", "Interment", "Driver", "Hearse", "Attendant" },
                 this.dfnametxt, this.dminittxt, this.dlnametxt, this.bodyidnotxt, this.burialidtxt, this.fdatepicker, this.ftimepicker, this.churchtxt, this.intermenttxt, this.drivercbo, this.vehiclecbo, this.attendanttxt);
             this.ClientSize = new System.Drawing.Size(474, 555);
-            this.Controls.AddRange(new System.Windows.Forms.Control[] { new System.Windows.Forms.Label { Text = "Last Name", Location = new System.Drawing.Point(12, 15) }, this.searchtxt, this.searchbtn, this.resultlist, this.savebtn, this.closebtn });
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { new System.Windows.Forms.Label { Text = "Last Name", Location = new System.Drawing.Point(12, 15), Size = new System.Drawing.Size(85, 20) }, this.searchtxt, this.searchbtn, this.resultlist, this.savebtn, this.closebtn });
             this.Name = "searchAndEditDeceaseForm";
             this.Load += new System.EventHandler(this.searchAndEditDeceaseForm_Load);
             this.Shown += new System.EventHandler(this.searchAndEditDeceaseForm_Shown);

@@ -95,6 +95,11 @@ namespace PriraLix
                 funeral.Add("FDate", fdatepicker.Value.ToString("yyyy-MM-dd"));
                 funeral.Add("FTime", ftimepicker.Value.ToString("HH:mm:ss"));
             }
+            else
+            {
+                funeral.Add("FDate", DBNull.Value);
+                funeral.Add("FTime", DBNull.Value);
+            }
             funeral.Add("Church", churchtxt.Text.Trim());
             funeral.Add("Interment", intermenttxt.Text.Trim());
             funeral.Add("Attendant", attendanttxt.Text.Trim());

@@ -69,7 +69,7 @@ namespace DrareDor
                 retVal = Convert.ToDecimal(result["gctamount"].ToString());
             }
 
-            decimal taxAmt = ((retVal / ((decimal)100.00)) + 1) * totPrice;
+            decimal taxAmt = Math.Round(((retVal / ((decimal)100.00)) + 1) * totPrice, 2, MidpointRounding.AwayFromZero);
 
             string formattedDate = DateTime.Now.ToString("yyyy-MM-dd");
             string custname = this.getCustName(custId.Trim());
@@ -676,7 +676,7 @@ namespace DrareDor
 
         /// <summary>
         /// Updates the rows where SearchField equals the trimmed SearchVal. SearchField is inserted
-        /// into the SQL as written.
+        /// into the SQL as written. A DBNull value sets its column to NULL.
         /// </summary>
         public int dbUpdates(string tableName, Hashtable NewFieldVals, string SearchField, string SearchVal)
         {
@@ -689,7 +689,7 @@ namespace DrareDor
                 sqlParseVals = kvp.Value.ToString();
                 // Keys are trimmed here, unlike the other update overloads.
                 SqlQstmt = SqlQstmt + kvp.Key.ToString().Trim() + "=@p" + ParamVals.Count + ",";
-                ParamVals.Add(sqlParseVals);
+                ParamVals.Add(kvp.Value is DBNull ? kvp.Value : sqlParseVals);
             }
 
             // Throws if NewFieldVals is empty, because no comma exists to remove.
