@@ -57,6 +57,7 @@ public class ConfigurationTests
 
         Ui.Fill(form, "lnametxt", "Reid");
         Assert.Equal(new[] { "Phone number is less than 7 digits. Do you want to re-enter..." }, Ui.Answer(() => Ui.Type(form, "teltxt", "12345"), DialogResult.No));
+        Assert.Equal(new[] { "Phone number has 8 digits. Do you want to recheck..." }, Ui.Answer(() => Ui.Type(form, "teltxt", "87655512"), DialogResult.No));
         Assert.Equal(new[] { "Error: Invalid phone number." }, Ui.Answer(() => Ui.Click(Ui.Get<Button>(form, "addbtn"))));
         Assert.Equal(System.Drawing.Color.Red, Ui.Get<Control>(form, "teltxt").BackColor);
         Assert.Null(Ui.Value("SELECT DriverID FROM driverinfo WHERE FName = '" + name + "'"));

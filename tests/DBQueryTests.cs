@@ -70,6 +70,23 @@ public class DBQueryTests
         Assert.Equal("NA", Utilities.getAccountBal("nothing"));
     }
 
+    // Each entry's item lines are kept: a second extras entry, a missing band or media-house key
+    // drops only its own line.
+    [Fact]
+    public void DeceaseInfoKeepsTheItemLinesOfEveryEntry()
+    {
+        Hashtable tables = new Hashtable
+        {
+            { "additionalburialinfo0", Ui.Row("packageid", "PK1", "packagename", "Gold", "packageprice", "100", "videoid", "V1", "videopackage", "Film", "videoprice", "20") },
+            { "additionalburialinfo1", Ui.Row("packageid", "PK2", "packagename", "Silver", "packageprice", "50") },
+            { "burialarrangementinfo0", Ui.Row("mediahouseid", "M1", "packagename", "Notice", "price", "30") },
+            { "burialarrangementinfo1", Ui.Row("packagename", "Spot", "price", "70") },
+        };
+        string body;
+        Assert.True(db.dbInsertDeceaseInfo(tables, "CU1", "Son", "I1", out body));
+        Assert.Equal("M1,PK1,PK2,V1", Ui.Value("SELECT GROUP_CONCAT(ItemID ORDER BY ItemID) FROM itemcostinfo WHERE BodyID = '" + body + "'"));
+    }
+
     [Fact]
     public void BurialAndBodyNumbersAreFoundOrNotAvailable()
     {

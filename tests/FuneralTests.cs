@@ -61,6 +61,7 @@ public class FuneralTests
         Ui.Get<TextBox>(manage, "invnotxt").Text = invoice;
         Ui.Click(Ui.Get<Button>(manage, "findbtn"));
         Assert.Equal("Ann  Cole", Ui.Get<Label>(manage, "namelbl").Text);
+        Assert.Equal("132.00", Ui.Get<Label>(manage, "taxlbl").Text);
         Assert.Equal(4, Ui.Get<ListView>(manage, "itemlist").Items.Count);
     }
 

@@ -36,6 +36,7 @@ public class UtilitiesTests
         Assert.False(Utilities.validateEmailAddr("ann.cole@example", out err));
         Assert.False(Utilities.validateEmailAddr("ann@.com", out err));
         Assert.False(Utilities.validateEmailAddr("ann cole@example.com", out err));
+        Assert.False(Utilities.validateEmailAddr("ann.cole.example.com", out err));
     }
 
     [Fact]
@@ -108,6 +109,25 @@ public class UtilitiesTests
         Bitmap back = Utilities.ByteToImage(Utilities.ImageToBytes(image));
         Assert.Equal(new Size(4, 3), back.Size);
         Assert.Equal(Color.FromArgb(255, 10, 20, 30).ToArgb(), back.GetPixel(1, 2).ToArgb());
+    }
+
+    // MainForm styles each child before showing it: leaving a field keeps it read-only, and a
+    // Close button inside a panel closes the form.
+    [Fact]
+    public void StyledFormsKeepReadOnlyFieldsAndCloseFromAPanel()
+    {
+        Form form = new Form();
+        Panel panel = new Panel();
+        TextBox shown = new TextBox { Name = "showntxt", ReadOnly = true };
+        Button close = new Button { Text = "Close" };
+        panel.Controls.AddRange(new Control[] { shown, close });
+        form.Controls.Add(panel);
+        Utilities.setControlStyle(form, form);
+
+        Ui.Type(form, "showntxt", "kept");
+        Assert.True(shown.ReadOnly);
+        Ui.Click(close);
+        Assert.True(form.IsDisposed);
     }
 
     [Fact]

@@ -53,7 +53,7 @@ namespace PriraLix
             foreach (string column in new[] { "Item ID", "Item", "Qty", "Unit Price", "Total" }) { this.itemlist.Columns.Add(column, 92); }
             this.itemlist.Columns[0].Width = 120;
             FormFields.layout(this, 12, 42,
-                new[] { "Name", "Address", "Date", "Price", "GCT Rate (%)", "Total", "Discount", "Balance" },
+                new[] { "Name", "Address", "Date", "Price", "Tax", "Total", "Discount", "Balance" },
                 this.namelbl, this.addresslbl, this.datelbl, this.pricelbl, this.taxlbl, this.totallbl, this.discountlbl, this.balancelbl);
             FormFields.layout(this.paymentbox, 10, 20,
                 new[] { "Amount", "Mode", "Paid By", "Details", "Comments" },

@@ -49,7 +49,7 @@ namespace PriraLix
                 addresslbl.Text = DrareDor.Utilities.parseAddress(header["address"].ToString());
                 datelbl.Text = header["receiptdate"] is DateTime ? ((DateTime)header["receiptdate"]).ToString("dd/MM/yyyy") : header["receiptdate"].ToString();
                 pricelbl.Text = DrareDor.Utilities.getDecimalCommaFormat(header["price"].ToString());
-                taxlbl.Text = header["taxamt"].ToString();
+                taxlbl.Text = DrareDor.Utilities.getDecimalCommaFormat(header["taxamt"].ToString());
                 totallbl.Text = DrareDor.Utilities.getDecimalCommaFormat(header["totalprice"].ToString());
                 discountlbl.Text = DrareDor.Utilities.getDecimalCommaFormat(header["discount"].ToString());
             }

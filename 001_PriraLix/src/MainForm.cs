@@ -907,6 +907,7 @@ namespace PriraLix
         {
             Form childForm = new selectReportForm();
             childForm.TopMost = true;
+            childForm.Text = "Report Selection - Wreath Sales";
 
             if (DrareDor.Utilities.isChildFormLoaded(childForm, this.MdiChildren) == true)
             {

@@ -80,7 +80,7 @@ namespace DrareDor
                           this.addParam(ParamVals, bodyId.Trim()) + "," +
                           this.addParam(ParamVals, formattedDate.Trim()) + "," +
                           this.addParam(ParamVals, totPrice.ToString()) + "," +
-                          this.addParam(ParamVals, retVal.ToString()) + "," +
+                          this.addParam(ParamVals, (taxAmt - totPrice).ToString()) + "," +
                           this.addParam(ParamVals, taxAmt.ToString()) + "," +
                           this.addParam(ParamVals, custname.Trim()) + "," +
                           "'0');";
@@ -138,7 +138,7 @@ namespace DrareDor
                         // A missing key throws on ToString, and the catch skips this line only.
                         if (tbl["packageid"].ToString().Trim() != "")
                         {
-                            SqlQstmtPackage = string.Format(itemcostInfo,
+                            SqlQstmtPackage = SqlQstmtPackage + string.Format(itemcostInfo,
                                                         this.addParam(ParamVals, tbl["packageid"].ToString()),
                                                         this.addParam(ParamVals, BodyID),
                                                         this.addParam(ParamVals, customerID),

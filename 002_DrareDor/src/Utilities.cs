@@ -97,8 +97,10 @@ namespace DrareDor
             byte[] pData = blob;
             mStream.Write(pData, 0, Convert.ToInt32(pData.Length));
             Bitmap bm = new Bitmap(mStream, false);
+            Bitmap copy = new Bitmap(bm); //copied: a bitmap read from a stream needs that stream for as long as it is used
+            bm.Dispose();
             mStream.Dispose();
-            return bm;
+            return copy;
         }
 
         public static bool isChildFormLoaded(Form childFrm, Form[] mdiParent)
@@ -160,6 +162,7 @@ namespace DrareDor
             t.UseFading = true;
             t.ShowAlways = true;
             t.SetToolTip(c, txt);
+            c.Disposed += delegate { t.Dispose(); };
         }
 
         public static string copyImge(string imgFullPath, string destPath)
@@ -268,11 +271,9 @@ namespace DrareDor
             {
                 case "TextBox":
                     isRO = ((TextBox)sender).ReadOnly;
-                    ((TextBox)sender).ReadOnly = false;
                     break;
                 case "MaskedTextBox":
                     isRO = ((MaskedTextBox)sender).ReadOnly;
-                    ((MaskedTextBox)sender).ReadOnly = false;
                     break;
             }
 
@@ -345,6 +346,13 @@ namespace DrareDor
             }
 
 
+            //ensure there is an At sign (@)
+            if (eAddr.IndexOf("@") == -1)
+            {
+                err = "Error: Email Address must have an At(@) character.";
+                return false;
+            }
+
             //ensure no of dot (.) comes before At sign (@)
             if (eAddr.LastIndexOf(".") < eAddr.IndexOf("@"))
             {
@@ -353,7 +361,7 @@ namespace DrareDor
             }
 
             //ensure sub domain not empty  
-            if (eAddr.IndexOf("@") + 1 == eAddr.IndexOf("."))
+            if (eAddr.IndexOf("@") + 1 == eAddr.IndexOf(".", eAddr.IndexOf("@")))
             {
                 err = "Error: Email Address doesnot have a sub-domain entered.";
                 return false;
@@ -783,7 +791,7 @@ namespace DrareDor
             string err = "";
             MaskedTextBox mtxt = sender as MaskedTextBox;
             string phoneNum = mtxt.Text; //read before the mask is set: setting it drops the text under Mono
-            if (phoneNum.Trim().Length == 10)
+            if (phoneNum.Trim().Length > 7) //8 and 9 digits take the long mask too, so padding warns of them
             {
                 ((MaskedTextBox)sender).Mask = "999 000-0000";
             }
@@ -831,14 +839,14 @@ namespace DrareDor
         {
             try
             {
-                ((Form)sender).Controls["closebtn"].Click += new EventHandler(closeButton);
+                ((Form)sender).Controls.Find("closebtn", true)[0].Click += new EventHandler(closeButton);
             }
             catch { }
         }
 
         private static void closeButton(object sender, EventArgs e)
         {
-            Form f = (Form)((Button)sender).Parent;
+            Form f = ((Button)sender).FindForm();
 
             arrChildForms.Remove(f.Text);
             f.Close();
