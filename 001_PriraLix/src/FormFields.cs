@@ -6,8 +6,8 @@ using System.Windows.Forms;
 
 namespace PriraLix
 {
-    // Helpers the funeral, invoice and report forms share: a column of labelled fields, and
-    // combo boxes filled from database rows.
+    // Helpers the forms share: a column of labelled fields, the fields' values by column, combo
+    // boxes filled from database rows, and the row chosen in a list.
     public static class FormFields
     {
         // What is sold, in the order of the item type boxes (Casket, Wreath, Accessory, Package):
@@ -81,15 +81,51 @@ namespace PriraLix
             }
         }
 
-        // Lists the rows of the table (those whose field is like value, when a field is given).
-        public static void fillFrom(ComboBox cbo, string table, string field, string value, params string[] columns)
+        // The rows of the table (those whose field is like value, when a field is given).
+        public static Hashtable read(string table, string field, string value)
         {
             Hashtable rows = new Hashtable();
             if (field == null)
                 new DrareDor.MSSQLDBQuery().readDBTable(table, ref rows, true);
             else
                 new DrareDor.MSSQLDBQuery().readDBTable(table, ref rows, field, value);
-            fill(cbo, rows, columns);
+            return rows;
+        }
+
+        // Lists the rows of the table (those whose field is like value, when a field is given).
+        public static void fillFrom(ComboBox cbo, string table, string field, string value, params string[] columns)
+        {
+            fill(cbo, read(table, field, value), columns);
+        }
+
+        // The text of each control under its column name.
+        public static Hashtable fields(params object[] columnsAndControls)
+        {
+            Hashtable values = new Hashtable();
+            for (int i = 0; i < columnsAndControls.Length; i += 2)
+            {
+                values.Add(columnsAndControls[i], text((Control)columnsAndControls[i + 1]));
+            }
+            return values;
+        }
+
+        // Adds the chosen row's columns under the given keys, when a row is chosen.
+        public static void addChosen(Hashtable values, ComboBox cbo, params string[] keysAndColumns)
+        {
+            Hashtable row = selected(cbo);
+            if (row == null) return;
+            for (int i = 0; i < keysAndColumns.Length; i += 2)
+            {
+                values.Add(keysAndColumns[i], row[keysAndColumns[i + 1]].ToString());
+            }
+        }
+
+        // The first column of the list's selected row; asks for one (what names it) when none is selected.
+        public static string selectedText(ListView list, string what)
+        {
+            if (list.SelectedItems.Count > 0) { return list.SelectedItems[0].Text; }
+            MessageBox.Show("Please select " + what + " from the list first...", "Warning...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return null;
         }
 
         // The row of the item chosen in a combo box that fill() filled, or null.

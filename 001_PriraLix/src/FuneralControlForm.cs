@@ -59,28 +59,6 @@ namespace PriraLix
             advert.SubItems.Add(adverttimepicker.Value.ToString("HH:mm:ss"));
         }
 
-        // The text of each control under its column name.
-        private static Hashtable fields(params object[] columnsAndControls)
-        {
-            Hashtable values = new Hashtable();
-            for (int i = 0; i < columnsAndControls.Length; i += 2)
-            {
-                values.Add(columnsAndControls[i], FormFields.text((Control)columnsAndControls[i + 1]));
-            }
-            return values;
-        }
-
-        // Adds the chosen row's columns under the given keys, when a row is chosen.
-        private static void addChosen(Hashtable values, ComboBox cbo, params string[] keysAndColumns)
-        {
-            Hashtable row = FormFields.selected(cbo);
-            if (row == null) return;
-            for (int i = 0; i < keysAndColumns.Length; i += 2)
-            {
-                values.Add(keysAndColumns[i], row[keysAndColumns[i + 1]].ToString());
-            }
-        }
-
         private void savebtn_Click(object sender, EventArgs e)
         {
             foreach (Control required in new Control[] { cfnametxt, clnametxt, dfnametxt, dlnametxt })
@@ -100,32 +78,32 @@ namespace PriraLix
             }
 
             string invID = records.getNextAvailableID("I", true);
-            Hashtable customer = fields("FName", cfnametxt, "MInit", cminittxt, "LName", clnametxt, "Street", cstreettxt, "City", ccitytxt, "State", cstatetxt, "Country", ccountrytxt, "tel_c", ctelmtxt);
+            Hashtable customer = FormFields.fields("FName", cfnametxt, "MInit", cminittxt, "LName", clnametxt, "Street", cstreettxt, "City", ccitytxt, "State", cstatetxt, "Country", ccountrytxt, "tel_c", ctelmtxt);
             customer.Add("Address", string.Join(", ", new[] { cstreettxt.Text.Trim(), ccitytxt.Text.Trim(), cstatetxt.Text.Trim(), ccountrytxt.Text.Trim() }));
             string custID;
             records.dbInserts("customerinfo", customer, "CustID", "CU", out custID);
 
-            Hashtable decease = fields("fname", dfnametxt, "minit", dminittxt, "lname", dlnametxt, "street", dstreettxt, "city", dcitytxt, "state", dstatetxt, "country", dcountrytxt, "bodyidno", bodyidnotxt, "burialid", burialidtxt);
+            Hashtable decease = FormFields.fields("fname", dfnametxt, "minit", dminittxt, "lname", dlnametxt, "street", dstreettxt, "city", dcitytxt, "state", dstatetxt, "country", dcountrytxt, "bodyidno", bodyidnotxt, "burialid", burialidtxt);
             decease.Add("dob", dobpicker.Value.ToString("yyyy-MM-dd"));
-            Hashtable pickup = fields("pickupplace", pickupplacetxt);
+            Hashtable pickup = FormFields.fields("pickupplace", pickupplacetxt);
             pickup.Add("datedied", datediedpicker.Value.ToString("yyyy-MM-dd"));
 
-            Hashtable funeral = fields("church", churchtxt, "interment", intermenttxt, "clothing", clothingtxt, "attendant", attendanttxt, "funeralcomments", funeralcommentstxt);
+            Hashtable funeral = FormFields.fields("church", churchtxt, "interment", intermenttxt, "clothing", clothingtxt, "attendant", attendanttxt, "funeralcomments", funeralcommentstxt);
             if (fdatepicker.Checked)
             {
                 funeral.Add("fdate", fdatepicker.Value.ToString("yyyy-MM-dd"));
                 funeral.Add("ftime", ftimepicker.Value.ToString("HH:mm:ss"));
             }
             if (gravetypecbo.SelectedIndex >= 0) { funeral.Add("gravetype", gravetypecbo.Text.Substring(0, 1)); }
-            addChosen(funeral, drivercbo, "driverid", "driverid");
-            addChosen(funeral, vehiclecbo, "vehicleid", "vehicleid");
+            FormFields.addChosen(funeral, drivercbo, "driverid", "driverid");
+            FormFields.addChosen(funeral, vehiclecbo, "vehicleid", "vehicleid");
 
-            Hashtable extras = fields("advertcomments", advertcommentstxt);
-            addChosen(extras, packagecbo, "packageid", "packageid", "packagename", "packagename", "packageprice", "price");
-            if (videopackagecbo.SelectedIndex >= 0) { addChosen(extras, videocbo, "videoid", "v_id"); }
-            addChosen(extras, videopackagecbo, "videopackage", "name", "videoprice", "price");
-            if (bandpackagecbo.SelectedIndex >= 0) { addChosen(extras, bandcbo, "bandid", "v_id"); }
-            addChosen(extras, bandpackagecbo, "bandpackage", "name", "bandprice", "price");
+            Hashtable extras = FormFields.fields("advertcomments", advertcommentstxt);
+            FormFields.addChosen(extras, packagecbo, "packageid", "packageid", "packagename", "packagename", "packageprice", "price");
+            if (videopackagecbo.SelectedIndex >= 0) { FormFields.addChosen(extras, videocbo, "videoid", "v_id"); }
+            FormFields.addChosen(extras, videopackagecbo, "videopackage", "name", "videoprice", "price");
+            if (bandpackagecbo.SelectedIndex >= 0) { FormFields.addChosen(extras, bandcbo, "bandid", "v_id"); }
+            FormFields.addChosen(extras, bandpackagecbo, "bandpackage", "name", "bandprice", "price");
 
             Hashtable tables = new Hashtable();
             tables.Add("deceaseinfo", decease);

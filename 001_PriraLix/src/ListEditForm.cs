@@ -122,11 +122,7 @@ namespace PriraLix
 
         private void loadRows()
         {
-            Hashtable rows = new Hashtable();
-            if (filterField == null)
-                records.readDBTable(table, ref rows, true);
-            else
-                records.readDBTable(table, ref rows, filterField, filterValue);
+            Hashtable rows = FormFields.read(table, filterField, filterValue);
 
             if (keyField == null)
             {
@@ -230,13 +226,6 @@ namespace PriraLix
             return values;
         }
 
-        protected string selectedID()
-        {
-            if (list.SelectedItems.Count > 0) { return list.SelectedItems[0].Text; }
-            MessageBox.Show("Please select an entry from the list first...", "Warning...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            return null;
-        }
-
         protected virtual void clearBoxes()
         {
             foreach (Control box in boxes) { DrareDor.Utilities.clearFormFields(box); }
@@ -273,7 +262,7 @@ namespace PriraLix
                 return;
             }
 
-            string id = selectedID();
+            string id = FormFields.selectedText(list, "an entry");
             if (id == null || !checkFields(columns, boxes, required)) return;
 
             records.dbUpdates(table, fieldValues(columns, boxes), keyField, id);
@@ -284,7 +273,7 @@ namespace PriraLix
 
         private void deletebtn_Click(object sender, EventArgs e)
         {
-            string id = selectedID();
+            string id = FormFields.selectedText(list, "an entry");
             if (id == null) return;
             if (MessageBox.Show("Are you sure you want to delete " + id + "?", "Warning...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
 
@@ -296,7 +285,7 @@ namespace PriraLix
 
         private void addpackagebtn_Click(object sender, EventArgs e)
         {
-            string id = selectedID();
+            string id = FormFields.selectedText(list, "an entry");
             if (id == null || !checkFields(packageColumns, packageboxes, new[] { packageColumns[0], "Price" })) return;
 
             Hashtable values = fieldValues(packageColumns, packageboxes);
@@ -308,7 +297,7 @@ namespace PriraLix
 
         private void removepackagebtn_Click(object sender, EventArgs e)
         {
-            string id = selectedID();
+            string id = FormFields.selectedText(list, "an entry");
             if (id == null || packagelist.SelectedItems.Count == 0) return;
 
             Hashtable package = new Hashtable();

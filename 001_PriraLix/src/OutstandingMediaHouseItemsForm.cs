@@ -52,16 +52,9 @@ namespace PriraLix
             }
         }
 
-        private string selectedFuneral()
-        {
-            if (funerallist.SelectedItems.Count > 0) { return funerallist.SelectedItems[0].Text; }
-            MessageBox.Show("Please select a funeral from the list first...", "Warning...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            return null;
-        }
-
         private void sendemailbtn_Click(object sender, EventArgs e)
         {
-            string bodyID = selectedFuneral();
+            string bodyID = FormFields.selectedText(funerallist, "a funeral");
             if (bodyID == null) return;
 
             Hashtable rows = new Hashtable();
@@ -102,7 +95,7 @@ namespace PriraLix
 
         private void faxsentbtn_Click(object sender, EventArgs e)
         {
-            string bodyID = selectedFuneral();
+            string bodyID = FormFields.selectedText(funerallist, "a funeral");
             if (bodyID == null) return;
 
             Hashtable values = new Hashtable();

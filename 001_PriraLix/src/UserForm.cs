@@ -78,13 +78,6 @@ namespace PriraLix
             usergroupcbo.SelectedIndex = usergroupcbo.Items.IndexOf(userlist.SelectedItems[0].SubItems[1].Text);
         }
 
-        private string selectedUser()
-        {
-            if (userlist.SelectedItems.Count > 0) { return userlist.SelectedItems[0].Text; }
-            MessageBox.Show("Please select a user from the list first...", "Warning...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            return null;
-        }
-
         private void addbtn_Click(object sender, EventArgs e)
         {
             if (usernametxt.Text.Trim() == "") { DrareDor.Utilities.flagField(usernametxt); return; }
@@ -108,7 +101,7 @@ namespace PriraLix
 
         private void savebtn_Click(object sender, EventArgs e)
         {
-            string user = selectedUser();
+            string user = FormFields.selectedText(userlist, "a user");
             if (user == null) return;
             if (usergroupcbo.SelectedIndex < 0) { DrareDor.Utilities.flagField(usergroupcbo); return; }
 
@@ -121,7 +114,7 @@ namespace PriraLix
 
         private void deletebtn_Click(object sender, EventArgs e)
         {
-            string user = selectedUser();
+            string user = FormFields.selectedText(userlist, "a user");
             if (user == null) return;
             if (MessageBox.Show("Are you sure you want to delete " + user + "?", "Warning...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
 

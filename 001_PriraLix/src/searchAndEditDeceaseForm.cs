@@ -73,23 +73,14 @@ namespace PriraLix
 
         private void savebtn_Click(object sender, EventArgs e)
         {
-            if (resultlist.SelectedItems.Count == 0)
-            {
-                MessageBox.Show("Please select a deceased from the list first...", "Warning...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
+            string bodyID = FormFields.selectedText(resultlist, "a deceased");
+            if (bodyID == null) return;
             if (dlnametxt.Text.Trim() == "") { DrareDor.Utilities.flagField(dlnametxt); return; }
 
-            string bodyID = resultlist.SelectedItems[0].Text;
-            Hashtable decease = new Hashtable();
-            decease.Add("FName", dfnametxt.Text.Trim());
-            decease.Add("MInit", dminittxt.Text.Trim());
-            decease.Add("LName", dlnametxt.Text.Trim());
-            decease.Add("BodyIDNo", bodyidnotxt.Text.Trim());
-            decease.Add("BurialID", burialidtxt.Text.Trim());
+            Hashtable decease = FormFields.fields("FName", dfnametxt, "MInit", dminittxt, "LName", dlnametxt, "BodyIDNo", bodyidnotxt, "BurialID", burialidtxt);
             records.dbUpdates("deceaseinfo", decease, "BodyID", bodyID);
 
-            Hashtable funeral = new Hashtable();
+            Hashtable funeral = FormFields.fields("Church", churchtxt, "Interment", intermenttxt, "Attendant", attendanttxt);
             if (fdatepicker.Checked)
             {
                 funeral.Add("FDate", fdatepicker.Value.ToString("yyyy-MM-dd"));
@@ -100,11 +91,8 @@ namespace PriraLix
                 funeral.Add("FDate", DBNull.Value);
                 funeral.Add("FTime", DBNull.Value);
             }
-            funeral.Add("Church", churchtxt.Text.Trim());
-            funeral.Add("Interment", intermenttxt.Text.Trim());
-            funeral.Add("Attendant", attendanttxt.Text.Trim());
-            if (drivercbo.SelectedIndex >= 0) { funeral.Add("DriverID", FormFields.selected(drivercbo)["driverid"].ToString()); }
-            if (vehiclecbo.SelectedIndex >= 0) { funeral.Add("VehicleID", FormFields.selected(vehiclecbo)["vehicleid"].ToString()); }
+            FormFields.addChosen(funeral, drivercbo, "DriverID", "driverid");
+            FormFields.addChosen(funeral, vehiclecbo, "VehicleID", "vehicleid");
             records.dbUpdates("funeralinfo", funeral, "BodyID", bodyID);
 
             MessageBox.Show("The funeral information is saved...", "Information...", MessageBoxButtons.OK, MessageBoxIcon.Information);
