@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Installs what the program and its tests need (Mono, libgdiplus, Xvfb, MariaDB), starts MariaDB
-# with lower_case_table_names=1, creates the database and its user from 001_PriraLix/App.config
+# with lower_case_table_names=1, creates the database and its user from PriraLix/App.config
 # and loads db/schema.sql fresh.
 set -euo pipefail
 cd "$(dirname "$0")/.."
@@ -22,7 +22,7 @@ if [ ! -f "$cnf" ]; then
 fi
 mariadb-admin ping >/dev/null 2>&1 || service mariadb start
 
-setting() { sed -n "s/.*key=\"$1\" value=\"\([^\"]*\)\".*/\1/p" 001_PriraLix/App.config; }
+setting() { sed -n "s/.*key=\"$1\" value=\"\([^\"]*\)\".*/\1/p" PriraLix/App.config; }
 db=$(setting database); user=$(setting user); pass=$(setting password)
 mariadb -e "CREATE DATABASE IF NOT EXISTS \`$db\`;
   CREATE USER IF NOT EXISTS '$user'@'localhost' IDENTIFIED BY '$pass';
