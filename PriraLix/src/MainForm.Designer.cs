@@ -23,7 +23,7 @@ namespace PriraLix
         private System.Windows.Forms.ToolStripMenuItem newToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         
-        private System.Windows.Forms.ToolStripMenuItem editMenu;
+        private System.Windows.Forms.ToolStripMenuItem queriesMenu;
         private System.Windows.Forms.ToolStripMenuItem funeralsForTodayMenuItem;
         private System.Windows.Forms.ToolStripMenuItem pendingFuneralsMenuItem;
         
@@ -31,7 +31,7 @@ namespace PriraLix
         private System.Windows.Forms.ToolStripMenuItem toolBarToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem statusBarToolStripMenuItem;
         
-        private System.Windows.Forms.ToolStripMenuItem toolsMenu;
+        private System.Windows.Forms.ToolStripMenuItem configurationMenu;
         private System.Windows.Forms.ToolStripMenuItem optionsToolStripMenuItem;
         
         private System.Windows.Forms.ToolStripMenuItem windowsMenu;
@@ -126,7 +126,7 @@ namespace PriraLix
             this.payInvoiceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.unpaidInvoiceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.billPaymentsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.editMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.queriesMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.funeralsForTodayMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pendingFuneralsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
@@ -145,7 +145,7 @@ namespace PriraLix
             this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripSeparator();
             this.casketsSoldToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.packagesSoldToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.configurationMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.vehicleAdministrationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.setupPackagesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -188,9 +188,9 @@ namespace PriraLix
             this.fileMenu,
             this.servicesToolStripMenuItem,
             this.transactionToolStripMenuItem,
-            this.editMenu,
+            this.queriesMenu,
             this.reportsMenu,
-            this.toolsMenu,
+            this.configurationMenu,
             this.viewMenu,
             this.windowsMenu,
             this.helpMenu});
@@ -321,19 +321,19 @@ namespace PriraLix
             this.billPaymentsToolStripMenuItem.Text = "&Bill Payments";
             this.billPaymentsToolStripMenuItem.Click += new System.EventHandler(this.billPaymentsToolStripMenuItem_Click);
             // 
-            // editMenu
+            // queriesMenu
             // 
-            this.editMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.queriesMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.funeralsForTodayMenuItem,
             this.pendingFuneralsMenuItem,
             this.toolStripSeparator6,
             this.funeralAnnouncementsToolStripMenuItem,
             this.outstandingAdvertisementsToolStripMenuItem});
-            this.editMenu.Name = "editMenu";
-            this.editMenu.Size = new System.Drawing.Size(59, 20);
-            this.editMenu.Text = "&Queries";
-            this.editMenu.DropDownOpening += new System.EventHandler(this.editMenu_DropDownOpening);
-            this.editMenu.Click += new System.EventHandler(this.editMenu_Click);
+            this.queriesMenu.Name = "queriesMenu";
+            this.queriesMenu.Size = new System.Drawing.Size(59, 20);
+            this.queriesMenu.Text = "&Queries";
+            this.queriesMenu.DropDownOpening += new System.EventHandler(this.queriesMenu_DropDownOpening);
+            this.queriesMenu.Click += new System.EventHandler(this.queriesMenu_Click);
             // 
             // funeralsForTodayMenuItem
             // 
@@ -342,7 +342,7 @@ namespace PriraLix
             this.funeralsForTodayMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Z | System.Windows.Forms.Keys.Control;
             this.funeralsForTodayMenuItem.Size = new System.Drawing.Size(225, 22);
             this.funeralsForTodayMenuItem.Text = "Funerals for &Today ";
-            this.funeralsForTodayMenuItem.Click += new System.EventHandler(this.undoToolStripMenuItem_Click);
+            this.funeralsForTodayMenuItem.Click += new System.EventHandler(this.funeralsForTodayMenuItem_Click);
             // 
             // pendingFuneralsMenuItem
             // 
@@ -351,7 +351,7 @@ namespace PriraLix
             this.pendingFuneralsMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Y)));
             this.pendingFuneralsMenuItem.Size = new System.Drawing.Size(225, 22);
             this.pendingFuneralsMenuItem.Text = "&Pending Funerals";
-            this.pendingFuneralsMenuItem.Click += new System.EventHandler(this.redoToolStripMenuItem_Click);
+            this.pendingFuneralsMenuItem.Click += new System.EventHandler(this.pendingFuneralsMenuItem_Click);
             // 
             // toolStripSeparator6
             // 
@@ -470,9 +470,9 @@ namespace PriraLix
             this.packagesSoldToolStripMenuItem.Text = "&Packages Sales";
             this.packagesSoldToolStripMenuItem.Click += new System.EventHandler(this.packagesSoldToolStripMenuItem_Click);
             // 
-            // toolsMenu
+            // configurationMenu
             // 
-            this.toolsMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.configurationMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.optionsToolStripMenuItem,
             this.vehicleAdministrationToolStripMenuItem,
             this.setupPackagesToolStripMenuItem,
@@ -485,9 +485,9 @@ namespace PriraLix
             this.bandAdministrationToolStripMenuItem,
             this.videographerAdministrationToolStripMenuItem,
             this.emailSetupToolStripMenuItem});
-            this.toolsMenu.Name = "toolsMenu";
-            this.toolsMenu.Size = new System.Drawing.Size(93, 20);
-            this.toolsMenu.Text = "&Configuration";
+            this.configurationMenu.Name = "configurationMenu";
+            this.configurationMenu.Size = new System.Drawing.Size(93, 20);
+            this.configurationMenu.Text = "&Configuration";
             // 
             // optionsToolStripMenuItem
             // 

@@ -30,9 +30,9 @@ namespace PriraLix
             {
                 if (sender.HasChildren == true)
                 {
-                    foreach (Control Controls in sender.Controls)
+                    foreach (Control child in sender.Controls)
                     {
-                        gotoNextField(Controls);
+                        gotoNextField(child);
                     }
                 }
 
@@ -444,7 +444,7 @@ namespace PriraLix
             }
         }
 
-        private void undoToolStripMenuItem_Click(object sender, EventArgs e)
+        private void funeralsForTodayMenuItem_Click(object sender, EventArgs e)
         {
             Form childForm = new FuneralQueryForm();
             childForm.TopMost = true;
@@ -478,9 +478,9 @@ namespace PriraLix
             {
                 if (sender.HasChildren == true)
                 {
-                    foreach (Control Controls in sender.Controls)
+                    foreach (Control child in sender.Controls)
                     {
-                        gotoNextPage(Controls);
+                        gotoNextPage(child);
                     }
                 }
 
@@ -503,9 +503,9 @@ namespace PriraLix
             {
                 if (sender.HasChildren == true)
                 {
-                    foreach (Control Controls in sender.Controls)
+                    foreach (Control child in sender.Controls)
                     {
-                        gotoPrevPage(Controls);
+                        gotoPrevPage(child);
                     }
                 }
 
@@ -575,8 +575,8 @@ namespace PriraLix
             bgForm.MdiParent = this;
             bgForm.Show();
             bgForm.SendToBack();
-            int tmp = this.Size.Height - Convert.ToInt32(1.55 * (this.menuStrip.Size.Height + statusStrip.Size.Height + toolStrip.Size.Height));
-            bgForm.Size = new Size(this.menuStrip.Size.Width-6, tmp);
+            int bgHeight = this.Size.Height - Convert.ToInt32(1.55 * (this.menuStrip.Size.Height + statusStrip.Size.Height + toolStrip.Size.Height));
+            bgForm.Size = new Size(this.menuStrip.Size.Width-6, bgHeight);
 
             int tmpPos = DrareDor.Utilities.ShowApp();
             // Under Mono, Application.Exit() closes this form but does not stop this handler.
@@ -697,7 +697,7 @@ namespace PriraLix
             }
         }
 
-        private void redoToolStripMenuItem_Click(object sender, EventArgs e)
+        private void pendingFuneralsMenuItem_Click(object sender, EventArgs e)
         {
             Form childForm = new FuneralQueryForm();
             childForm.TopMost = true;
@@ -720,7 +720,7 @@ namespace PriraLix
             }
         }
 
-        private void selectAllToolStripMenuItem_Click(object sender, EventArgs e)
+        private void funeralsWithoutDatesMenuItem_Click(object sender, EventArgs e)
         {
             Form childForm = new FuneralQueryForm();
             childForm.TopMost = true;
@@ -1000,11 +1000,11 @@ namespace PriraLix
             try
             {
                 DrareDor.MSSQLDBQuery records = new DrareDor.MSSQLDBQuery();
-                Hashtable obj = new Hashtable();
-                ArrayList arr = new ArrayList();
+                Hashtable userMenus = new Hashtable();
+                ArrayList shownMenus = new ArrayList();
 
                 string sqlStmt = string.Format(DrareDor.Utilities.GET_USER_MENUS, userID);
-                records.readDBTable(sqlStmt, ref obj, false);
+                records.readDBTable(sqlStmt, ref userMenus, false);
 
                 foreach (ToolStripMenuItem itm in menuStrip.Items)
                 {                 
@@ -1016,9 +1016,9 @@ namespace PriraLix
                 {
                     if (itm == menuStrip.Items[1] || itm == menuStrip.Items[2] || itm == menuStrip.Items[3] || itm == menuStrip.Items[4] || itm == menuStrip.Items[5])
                     {
-                        for (int cnt = 0; cnt < obj.Count; cnt++)
+                        for (int cnt = 0; cnt < userMenus.Count; cnt++)
                         {
-                            Hashtable row = (Hashtable)obj[cnt];
+                            Hashtable row = (Hashtable)userMenus[cnt];
                             String toShow = row["name"].ToString().Trim().ToUpper();
 
                             showMainMenu = false;
@@ -1027,11 +1027,11 @@ namespace PriraLix
                             if (showMainMenu == true)
                             {
                                 itm.Visible = true;
-                                arr.Add(itm.Name);
+                                shownMenus.Add(itm.Name);
                             }
                             else
                             {
-                                if(arr.Contains(itm.Name) == false)
+                                if(shownMenus.Contains(itm.Name) == false)
                                     itm.Visible = false;
                             }
                         }
@@ -1161,12 +1161,12 @@ namespace PriraLix
             }
         }
 
-        private void editMenu_Click(object sender, EventArgs e)
+        private void queriesMenu_Click(object sender, EventArgs e)
         {
             funeralAnnouncementsToolStripMenuItem.Visible = false;
         }
 
-        private void editMenu_DropDownOpening(object sender, EventArgs e)
+        private void queriesMenu_DropDownOpening(object sender, EventArgs e)
         {
             funeralAnnouncementsToolStripMenuItem.Visible = false;
         }
