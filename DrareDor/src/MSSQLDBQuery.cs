@@ -51,7 +51,7 @@ namespace DrareDor
             Hashtable result;
             string price = "";
             decimal totPrice = 0;
-            decimal retVal = 0;
+            decimal gctRate = 0;
 
             foreach (DictionaryEntry row in FieldVals)
             {
@@ -66,10 +66,10 @@ namespace DrareDor
             foreach (DictionaryEntry row in FieldVals)
             {
                 result = (Hashtable)row.Value;
-                retVal = Convert.ToDecimal(result["gctamount"].ToString());
+                gctRate = Convert.ToDecimal(result["gctamount"].ToString());
             }
 
-            decimal taxAmt = Math.Round(((retVal / ((decimal)100.00)) + 1) * totPrice, 2, MidpointRounding.AwayFromZero);
+            decimal taxedTotal = Math.Round(((gctRate / 100m) + 1) * totPrice, 2, MidpointRounding.AwayFromZero);
 
             string formattedDate = DateTime.Now.ToString("yyyy-MM-dd");
             string custname = this.getCustName(custId.Trim());
@@ -80,8 +80,8 @@ namespace DrareDor
                           this.addParam(ParamVals, bodyId.Trim()) + "," +
                           this.addParam(ParamVals, formattedDate.Trim()) + "," +
                           this.addParam(ParamVals, totPrice.ToString()) + "," +
-                          this.addParam(ParamVals, (taxAmt - totPrice).ToString()) + "," +
-                          this.addParam(ParamVals, taxAmt.ToString()) + "," +
+                          this.addParam(ParamVals, (taxedTotal - totPrice).ToString()) + "," +
+                          this.addParam(ParamVals, taxedTotal.ToString()) + "," +
                           this.addParam(ParamVals, custname.Trim()) + "," +
                           "'0');";
             int cnt = this.executeInserts(sqlQ, ParamVals);
@@ -952,7 +952,7 @@ namespace DrareDor
             this.connection.Open();
             
             MySqlCommand cmd = this.connection.CreateCommand();
-            bool isSerialExists = false;
+            bool rowExists = false;
             try
             {
                 MySqlDataReader Reader = null;
@@ -962,7 +962,7 @@ namespace DrareDor
 
                 if (Reader.HasRows == true && Reader.Read() == true)
                 {
-                    isSerialExists = true;
+                    rowExists = true;
                 }
                 Reader.Close();
             }
@@ -975,7 +975,7 @@ namespace DrareDor
                 this.connection.Close();
             }
 
-            return isSerialExists;
+            return rowExists;
         }
 
         /// <summary>

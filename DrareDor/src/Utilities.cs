@@ -82,10 +82,10 @@ namespace DrareDor
         }
 
         //Converts a System.Drawing.Image to a byte array
-        public static byte[] ImageToBytes(Image imageFullPath)
+        public static byte[] ImageToBytes(Image image)
         {
             MemoryStream ms = new MemoryStream();
-            imageFullPath.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
+            image.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
             byte[] blobbyImg = ms.ToArray();
             return blobbyImg;
         }
@@ -94,8 +94,7 @@ namespace DrareDor
         public static Bitmap ByteToImage(byte[] blob)
         {
             MemoryStream mStream = new MemoryStream();
-            byte[] pData = blob;
-            mStream.Write(pData, 0, Convert.ToInt32(pData.Length));
+            mStream.Write(blob, 0, blob.Length);
             Bitmap bm = new Bitmap(mStream, false);
             Bitmap copy = new Bitmap(bm); //copied: a bitmap read from a stream needs that stream for as long as it is used
             bm.Dispose();
@@ -204,19 +203,11 @@ namespace DrareDor
                 {
                     Color cl = Color.FromKnownColor(KnownColor.LightGreen);
                     comp.BackColor = cl;
-                    if (comp is MaskedTextBox)
-                    {
-                        MaskedTextBox txt = ((MaskedTextBox)comp);
-                    }
                 }
                 else if (setflag == DrareDor.Utilities.FieldFlag.TextChange)
                 {
                     Color cl = Color.FromKnownColor(KnownColor.LightGreen);
                     comp.BackColor = cl;
-                    if (comp is MaskedTextBox)
-                    {
-                        MaskedTextBox txt = ((MaskedTextBox)comp);
-                    }
                 }
                 else if (setflag == DrareDor.Utilities.FieldFlag.Clear)
                 {
@@ -277,7 +268,7 @@ namespace DrareDor
                     break;
             }
 
-            if (Convert.ToBoolean(isRO))
+            if (isRO)
             {
                 flagField((Control)sender, change);
             }
